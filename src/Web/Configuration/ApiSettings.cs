@@ -47,10 +47,11 @@ public class ApiSettingsValidator : IValidateOptions<ApiSettings>
         }
 
         // Validate URL format
-        if (!Uri.TryCreate(options.BaseUrl, UriKind.Absolute, out _))
+        if (!Uri.TryCreate(options.BaseUrl, UriKind.Absolute, out var uri) || uri.IsFile)
         {
             // Only absolute URIs pass; a relative path such as "/api/v1" is rejected because
-            // requests need a full host.
+            // requests need a full host. On Unix such a rooted path parses as a file URI, so
+            // file URIs are rejected too.
             return ValidateOptionsResult.Fail("ApiSettings:BaseUrl must be a valid URL");
         }
 

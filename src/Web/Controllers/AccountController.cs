@@ -113,11 +113,10 @@ namespace Web.Controllers
                     // Log login activity
                     await _activityLogService.LogAsync(
                         eventType: "UserLoggedIn",
-                        performedByUserId: result.UserId,
+                        userId: result.UserId,
                         clientInformationId: result.ClientInformationId,
                         entityType: null,
-                        metadataJson: null,
-                        ipAddress: null,
+                        additionalData: null,
                         description: $"User {loginRequest.Username} logged in with role {result.Role}");
 
                     _logger.LogInformation("Login successful for user: {Username}, Role: {Role}, ClientInformationId: {ClientInformationId}. Token stored in session.", loginRequest.Username, result.Role, result.ClientInformationId);
@@ -185,11 +184,10 @@ namespace Web.Controllers
             // the last point where those ids could still be read.
             await _activityLogService.LogAsync(
                 eventType: "UserLoggedOut",
-                performedByUserId: null,
+                userId: null,
                 clientInformationId: null,
                 entityType: null,
-                metadataJson: null,
-                ipAddress: null,
+                additionalData: null,
                 description: $"User logged out");
 
             HttpContext.Session.Clear();

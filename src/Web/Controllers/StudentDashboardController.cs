@@ -2,6 +2,7 @@ namespace Web.Controllers
 {
   using Models;
   using Web.ViewModels;
+  using Microsoft.AspNetCore.Mvc;
 
   public partial class StudentDashboardController : Controller
   {
