@@ -44,6 +44,7 @@ namespace Stubs.Api
             MapAuth(app.MapGroup("/api/auth"), store);
             MapSpecial(app.MapGroup("/api"), store);
             MapGeneric(app.MapGroup("/api"), store);
+            ChatCompletions.Map(app);
             return app;
         }
 

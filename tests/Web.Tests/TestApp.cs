@@ -36,7 +36,7 @@ namespace Web.Tests
             Factory = new WebApplicationFactory<Program>().WithWebHostBuilder(builder =>
             {
                 builder.ConfigureAppConfiguration((_, config) =>
-                    config.AddInMemoryCollection(new Dictionary<string, string?> { ["ApiSettings:BaseUrl"] = apiUrl }));
+                    config.AddInMemoryCollection(new Dictionary<string, string?> { ["ApiSettings:BaseUrl"] = apiUrl, ["OpenAI:Endpoint"] = apiUrl + "/v1" }));
                 configure?.Invoke(builder);
             });
             Client = Factory.CreateClient(new WebApplicationFactoryClientOptions { AllowAutoRedirect = false });

@@ -9,4 +9,5 @@ public class OpenAIOptions
     public string Model { get; set; } = "gpt-3.5-turbo";
     public int MaxTokens { get; set; } = 1000;
     public double Temperature { get; set; } = 0.7;
+    public string? Endpoint { get; set; }
 }
