@@ -55,7 +55,6 @@ namespace AspNetCoreGeneratedDocument
     using Microsoft.Extensions.Options;
     using Microsoft.Extensions.Primitives;
     using Web;
-    using Web.Models;
     #line hidden
     using global::Models;
 
@@ -142,8 +141,11 @@ Models.Test
 
     <div class=""card border-0 shadow-sm"">
         <div class=""card-body"">
-            <form asp-action=""Create"" method=""post"" id=""createTestForm"">
-                <div asp-validation-summary=""ModelOnly"" class=""alert alert-danger""></div>
+            <form action=""/Tests/Create"" method=""post"" id=""createTestForm"">
+                ");
+            Write(Html.AntiForgeryToken());
+            Write(Html.ValidationSummary(true, "", new { @class = "alert alert-danger" }));
+            WriteLiteral(@"
 
                 <!-- Basic Information -->
                 <div class=""card mb-4"">
@@ -172,13 +174,13 @@ Models.Test
 
                             <div class=""col-md-6 mb-3"">
                                 <label asp-for=""Title"" class=""form-label"">Test Title <span class=""text-danger"">*</span></label>
-                                <input asp-for=""Title"" class=""form-control"" placeholder=""Enter test title"" maxlength=""200"" />
+                                <input name=""Title"" id=""Title"" class=""form-control"" placeholder=""Enter test title"" maxlength=""200"" />
                                 <span asp-validation-for=""Title"" class=""text-danger""></span>
                             </div>
 
                             <div class=""col-12 mb-3"">
                                 <label asp-for=""Description"" class=""form-label"">Description</label>
-                                <textarea asp-for=""Description"" class=""form-c");
+                                <textarea name=""Description"" id=""Description"" class=""form-c");
             WriteLiteral(@"ontrol"" rows=""2"" placeholder=""Describe what this test covers...""></textarea>
                                 <span asp-validation-for=""Description"" class=""text-danger""></span>
                             </div>
@@ -237,27 +239,27 @@ Models.Test
                         <div class=""row"">
                             <div class=""col-md-3 mb-3"">
                                 <label asp-for=""Duration"" class=""form-label"">Duration (min) <span class=""text-danger"">*</span></label>
-                                <input asp-for=""Duration"" class=""form-control"" type=""number"" min=""1"" max=""480"" placeholder=");
+                                <input name=""Duration"" id=""durationInput"" class=""form-control"" type=""number"" min=""1"" max=""480"" placeholder=");
             WriteLiteral(@"""30"" />
                                 <span asp-validation-for=""Duration"" class=""text-danger""></span>
                             </div>
                             
                             <div class=""col-md-3 mb-3"">
                                 <label asp-for=""TotalMarks"" class=""form-label"">Total Marks <span class=""text-danger"">*</span></label>
-                                <input asp-for=""TotalMarks"" class=""form-control"" type=""number"" min=""1"" max=""1000"" placeholder=""100"" />
+                                <input name=""TotalMarks"" id=""TotalMarks"" class=""form-control"" type=""number"" min=""1"" max=""1000"" placeholder=""100"" />
                                 <span asp-validation-for=""TotalMarks"" class=""text-danger""></span>
                             </div>
                             
                             <div class=""col-md-3 mb-3"">
                                 <label asp-for=""PassingMarks"" class=""form-label"">Passing Marks <span class=""text-danger"">*</span></label>
-                                <input asp-for=""PassingMarks"" class=""form-control"" type=""number"" min=""1"" max=""1000"" placeholder=""50"" />
+                                <input name=""PassingMarks"" id=""PassingMarks"" class=""form-control"" type=""number"" min=""1"" max=""1000"" placeholder=""50"" />
                                 <span asp-v");
             WriteLiteral(@"alidation-for=""PassingMarks"" class=""text-danger""></span>
                             </div>
 
                             <div class=""col-md-3 mb-3"">
                                 <label asp-for=""MaxAttempts"" class=""form-label"">Max Attempts <span class=""text-danger"">*</span></label>
-                                <input asp-for=""MaxAttempts"" class=""form-control"" id=""maxAttemptsInput"" type=""number"" min=""0"" placeholder=""1"" />
+                                <input name=""MaxAttempts"" class=""form-control"" id=""maxAttemptsInput"" type=""number"" min=""0"" placeholder=""1"" />
                                 <small class=""text-muted"">0 = unlimited</small>
                                 <span asp-validation-for=""MaxAttempts"" class=""text-danger""></span>
                             </div>
@@ -265,20 +267,20 @@ Models.Test
                         <div class=""row"">
                             <div class=""col-md-4"">
                                 <div class=""form-check form-switch"">
-                                    <input asp-for=""IsActive"" class=""form-check-input"" type=""checkbox"" id=""IsActive"">
+                                    <input name=""IsActive"" value=""true"" class=""form-check-input"" type=""checkbox"" id=""IsActive"">
                                     <label class=");
             WriteLiteral(@"""form-check-label"" for=""IsActive"">Active (visible to trainers)</label>
                                 </div>
                             </div>
                             <div class=""col-md-4"">
                                 <div class=""form-check form-switch"">
-                                    <input asp-for=""ShuffleQuestions"" class=""form-check-input"" type=""checkbox"" id=""ShuffleQuestions"">
+                                    <input name=""ShuffleQuestions"" value=""true"" class=""form-check-input"" type=""checkbox"" id=""ShuffleQuestions"">
                                     <label class=""form-check-label"" for=""ShuffleQuestions"">Shuffle Questions</label>
                                 </div>
                             </div>
                             <div class=""col-md-4"">
                                 <div class=""form-check form-switch"">
-                                    <input asp-for=""ShowResults"" class=""form-check-input"" type=""checkbox"" id=""ShowResults"" checked>
+                                    <input name=""ShowResults"" value=""true"" class=""form-check-input"" type=""checkbox"" id=""ShowResults"" checked>
             ");
             WriteLiteral(@"                        <label class=""form-check-label"" for=""ShowResults"">Show Results to Trainer</label>
                                 </div>
@@ -296,7 +298,7 @@ Models.Test
                         <div class=""row"">
                             <div class=""col-md-6 mb-3"">
                                 <label asp-for=""StartDate"" class=""form-label"">Start Date & Time</label>
-                                <input asp-for=""StartDate"" class=""form-control"" type=""datetime-local"" id=""startDateInput"" />
+                                <input name=""StartDate"" class=""form-control"" type=""datetime-local"" id=""startDateInput"" />
       ");
             WriteLiteral(@"                          <small class=""text-muted"">Leave empty for immediate availability</small>
                                 <span asp-validation-for=""StartDate"" class=""text-danger""></span>
@@ -304,7 +306,7 @@ Models.Test
                             
                             <div class=""col-md-6 mb-3"">
                                 <label asp-for=""EndDate"" class=""form-label"">End Date & Time</label>
-                                <input asp-for=""EndDate"" class=""form-control"" type=""datetime-local"" id=""endDateInput"" />
+                                <input name=""EndDate"" class=""form-control"" type=""datetime-local"" id=""endDateInput"" />
                                 <small class=""text-muted"">Leave empty for no end date</small>
                                 <span asp-validation-for=""EndDate"" class=""text-danger""></span>
                             </div>
@@ -325,7 +327,7 @@ Models.Test
 
                 <!-- Action Buttons -->
                 <div class=""d-flex justify-content-between"">
-                    <button type=""button"" class=""btn btn-outline-primary rounded-pill"" data-bs-toggle=""modal"" data-bs-target=""#aiQuestionsModal"">
+                    <button type=""button"" class=""btn btn-outline-primary rounded-pill"" id=""createWithAIBtn"">
             ");
             WriteLiteral(@"            <i class=""fa-solid fa-robot me-2""></i>Save &amp; Add Questions with AI
                     </button>
@@ -747,6 +749,16 @@ await Html.RenderPartialAsync("_ValidationScriptsPartial");
             );
         }
         #pragma warning restore 1998
+        [global::Microsoft.AspNetCore.Mvc.Razor.Internal.RazorInjectAttribute]
+        public global::Microsoft.AspNetCore.Mvc.ViewFeatures.IModelExpressionProvider ModelExpressionProvider { get; private set; }
+        [global::Microsoft.AspNetCore.Mvc.Razor.Internal.RazorInjectAttribute]
+        public global::Microsoft.AspNetCore.Mvc.IUrlHelper Url { get; private set; }
+        [global::Microsoft.AspNetCore.Mvc.Razor.Internal.RazorInjectAttribute]
+        public global::Microsoft.AspNetCore.Mvc.IViewComponentHelper Component { get; private set; }
+        [global::Microsoft.AspNetCore.Mvc.Razor.Internal.RazorInjectAttribute]
+        public global::Microsoft.AspNetCore.Mvc.Rendering.IJsonHelper Json { get; private set; }
+        [global::Microsoft.AspNetCore.Mvc.Razor.Internal.RazorInjectAttribute]
+        public global::Microsoft.AspNetCore.Mvc.Rendering.IHtmlHelper<Models.Test> Html { get; private set; }
     }
 }
 #pragma warning restore 1591
