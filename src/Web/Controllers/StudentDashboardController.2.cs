@@ -168,7 +168,7 @@ namespace Web.Controllers
 
             if (enrollment == null)
             {
-                return Forbid();
+                return StatusCode(403);
             }
 
             // Get course and instructor
@@ -228,7 +228,7 @@ namespace Web.Controllers
 
             if (enrollment == null)
             {
-                return Forbid();
+                return StatusCode(403);
             }
 
             // Get instructor for this course
