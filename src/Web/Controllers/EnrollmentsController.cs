@@ -166,7 +166,7 @@ namespace Web.Controllers
 
         [HttpPost]
         [ValidateAntiForgeryToken]
-        public async Task<IActionResult> Edit(Guid id, Enrollment enrollment)
+        public async Task<IActionResult> Edit([FromRoute] Guid id, Enrollment enrollment)
         {
             if (id != enrollment.Id)
             {

@@ -165,7 +165,7 @@ namespace Web.Controllers
         // POST: Instructors/Edit/5
         [HttpPost]
         [ValidateAntiForgeryToken]
-        public async Task<IActionResult> Edit(Guid id, Instructor instructor)
+        public async Task<IActionResult> Edit([FromRoute] Guid id, Instructor instructor)
         {
             // The route id and the posted Id must match; otherwise the route could point at one
             // instructor while the body holds another.

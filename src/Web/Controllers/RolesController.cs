@@ -122,7 +122,7 @@ namespace Web.Controllers
         // POST: Roles/Edit/5
         [HttpPost]
         [ValidateAntiForgeryToken]
-        public async Task<IActionResult> Edit(Guid id, Role role)
+        public async Task<IActionResult> Edit([FromRoute] Guid id, Role role)
         {
             if (id != role.Id)
             {

@@ -203,7 +203,7 @@ namespace Web.Controllers
         [HttpPost]
         [ValidateAntiForgeryToken]
         [AuthorizeRoles("Admin", "Instructor")]
-        public async Task<IActionResult> Edit(Guid id, [Bind("Id,Name,Description,CourseId,ModuleId,InstructorId,MaxMembers,IsPublic,AllowSelfEnrollment,RequireApproval,GroupType,Color,Icon,CreatedBy,CreatedAt,ClientInformationId")] StudentGroup group)
+        public async Task<IActionResult> Edit([FromRoute] Guid id, [Bind("Id,Name,Description,CourseId,ModuleId,InstructorId,MaxMembers,IsPublic,AllowSelfEnrollment,RequireApproval,GroupType,Color,Icon,CreatedBy,CreatedAt,ClientInformationId")] StudentGroup group)
         {
             // The route id and the posted Id must match. Otherwise the PUT would go to one URL
             // with another group's body.
