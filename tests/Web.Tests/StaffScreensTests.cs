@@ -144,6 +144,7 @@ namespace Web.Tests
         [InlineData("Instructors", "instructor", InstructorId)]
         [InlineData("Enrollments", "enrollment", "e3000000-0000-0000-0000-000000000001")]
         [InlineData("StudentGroups", "studentgroup", GroupId)]
+        [InlineData("Answers", "answer", "f2000000-0000-0000-0000-000000000011")]
         public async Task Edit_PostedIdOtherThanRouteId_IsNotFound(string controller, string entity, string id)
         {
             await using var app = await TestApp.StartAsync("admin");

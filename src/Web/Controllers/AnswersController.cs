@@ -128,7 +128,7 @@ namespace Web.Controllers
 
         [HttpPost]
         [ValidateAntiForgeryToken]
-        public async Task<IActionResult> Edit(Guid id, Answer answer)
+        public async Task<IActionResult> Edit([FromRoute] Guid id, Answer answer)
         {
             // The route id must match the posted Id, so one answer's form cannot write over
             // another answer.

@@ -189,7 +189,7 @@ public class QuestionsController : Controller
     // POST: Questions/Edit/GUID
     [HttpPost]
     [ValidateAntiForgeryToken]
-    public async Task<IActionResult> Edit(Guid id, Models.Question question)
+    public async Task<IActionResult> Edit([FromRoute] Guid id, Models.Question question)
     {
         // The route id must match the posted model's Id, so a form can't update a question other
         // than the one in the URL.
