@@ -103,7 +103,7 @@ namespace Web.Controllers
             ModuleScore = moduleScore,
             ModuleTotalPossible = moduleTotalPossible,
             ModulePercentage = modulePercentage,
-            TestsCompleted = moduleAttempts.Count(a => a.IsCompleted),
+            TestsCompleted = moduleTests.Count(t => moduleAttempts.Any(a => a.TestId == t.Id && a.IsCompleted)),
             TotalTests = moduleTests.Count
           });
         }
@@ -125,7 +125,7 @@ namespace Web.Controllers
         ViewBag.TotalScore = totalScore;
         ViewBag.TotalPossible = totalPossible;
         ViewBag.OverallGrade = overallPercentage;
-        ViewBag.CompletedTests = testAttempts.Count(a => a.IsCompleted);
+        ViewBag.CompletedTests = tests.Count(t => testAttempts.Any(a => a.TestId == t.Id && a.IsCompleted));
         ViewBag.TotalTests = tests.Count;
 
         return View(course);
@@ -160,7 +160,7 @@ namespace Web.Controllers
         }
         
         var user = await httpClient.GetFromJsonAsync<User>($"api/user/{currentUserId}");
-        ViewBag.User = user;
+        profile.User = user;
         
         return View(profile);
       }
