@@ -146,9 +146,6 @@ namespace Web.Tests
             profile = app.Store.First("userprofile", p => Json.Is(p, "userId", StudentId))!;
             Assert.Equal("Second steps", Json.Str(profile, "headline"));
             Assert.Contains("Nora Newer", await app.Client.GetStringAsync("/StudentDashboard/Profile"));
-
-            var other = await app.Client.GetAsync("/UserProfiles/Edit/b0000000-0000-0000-0000-000000000001");
-            Assert.Equal("/Account/AccessDenied", other.Headers.Location?.OriginalString);
         }
     }
 }

@@ -203,13 +203,6 @@ namespace Web.Controllers
                     return NotFound();
                 }
 
-                var enrollments = await httpClient.GetFromJsonAsync<List<Enrollment>>("api/enrollment") ?? [];
-                if (!enrollments.Any(e => e.CourseId == module.CourseId && e.StudentId == currentUserId))
-                {
-                    TempData["Error"] = "You are not enrolled in this course.";
-                    return RedirectToAction("MyCourses");
-                }
-
                 var progress = await httpClient.GetFromJsonAsync<List<StudentMaterialProgress>>("api/studentmaterialprogress") ?? [];
                 if (!progress.Any(p => p.StudentId == currentUserId && p.StudyMaterialId == id && p.IsCompleted))
                 {

@@ -53,15 +53,10 @@ namespace Web.Controllers
         }
 
         /// <summary>
-        /// The id is the user's id; only the signed-in user's own profile can be edited.
+        /// The id is the user's id.
         /// </summary>
         public async Task<IActionResult> Edit(Guid id)
         {
-            if (HttpContext.Session.GetString("UserId") != id.ToString())
-            {
-                return RedirectToAction("AccessDenied", "Account");
-            }
-
             var profile = await _httpClientService.GetClient().GetFromJsonAsync<UserProfile>($"api/userprofile/{id}");
             if (profile == null)
             {
@@ -75,11 +70,6 @@ namespace Web.Controllers
         [ValidateAntiForgeryToken]
         public async Task<IActionResult> Edit(Guid id, UserProfile profile)
         {
-            if (HttpContext.Session.GetString("UserId") != id.ToString())
-            {
-                return RedirectToAction("AccessDenied", "Account");
-            }
-
             if (ModelState.IsValid)
             {
                 var httpClient = _httpClientService.GetClient();
