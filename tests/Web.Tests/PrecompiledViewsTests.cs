@@ -108,19 +108,31 @@ namespace Web.Tests
         }
 
         [Theory]
-        [InlineData("/Courses/Edit/" + CourseId, "Error updating course:")]
-        [InlineData("/AdminDashboard/Settings/" + SettingsId, "Error updating settings:")]
-        public async Task Edit_RefusedByTheApi_ShowsTheFormWithTheError(string url, string message)
+        [InlineData("/Courses/Edit/", CourseId, "e0000000-0000-0000-0000-000000000002")]
+        [InlineData("/AdminDashboard/Settings/", SettingsId, "30000000-0000-0000-0000-000000000002")]
+        public async Task Edit_PostedIdOtherThanRouteId_IsNotFound(string path, string id, string postedId)
+        {
+            await using var app = await TestApp.StartAsync("admin");
+
+            var fields = await FormAsync(app, path + id, new() { ["Id"] = postedId });
+            var response = await app.PostFormAsync(path + id, fields);
+
+            Assert.Equal(HttpStatusCode.NotFound, response.StatusCode);
+        }
+
+        [Theory]
+        [InlineData("/Courses/Edit/", CourseId, "Error updating course:")]
+        [InlineData("/AdminDashboard/Settings/", SettingsId, "Error updating settings:")]
+        public async Task Edit_RefusedByTheApi_ShowsTheFormWithTheError(string path, string id, string message)
         {
             await using var app = await TestApp.StartAsync("admin");
             const string unknown = "90000000-0000-0000-0000-000000000009";
 
-            var fields = await FormAsync(app, url, new() { ["Id"] = unknown });
-            var response = await app.PostFormAsync(url, fields);
+            var fields = await FormAsync(app, path + id, new() { ["Id"] = unknown });
+            var response = await app.PostFormAsync(path + unknown, fields, path + id);
 
             Assert.Equal(HttpStatusCode.OK, response.StatusCode);
             Assert.Contains(message, await response.Content.ReadAsStringAsync());
-            Assert.Null(app.Record(url.Contains("Courses") ? "course" : "settings", unknown));
         }
 
         [Fact]

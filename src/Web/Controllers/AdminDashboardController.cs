@@ -75,7 +75,7 @@ namespace Web.Controllers
         // POST: AdminDashboard/Settings/5
         [HttpPost]
         [ValidateAntiForgeryToken]
-        public async Task<IActionResult> Settings(Guid id, Settings settings)
+        public async Task<IActionResult> Settings([FromRoute] Guid id, Settings settings)
         {
             if (id != settings.Id)
             {

@@ -116,7 +116,7 @@ namespace Web.Controllers
         [HttpPost]
         [ValidateAntiForgeryToken]
         [AuthorizeRoles("Admin", "Instructor")]
-        public async Task<IActionResult> Edit(Guid id, Course course)
+        public async Task<IActionResult> Edit([FromRoute] Guid id, Course course)
         {
             if (id != course.Id)
             {
