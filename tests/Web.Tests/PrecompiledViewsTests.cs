@@ -110,6 +110,7 @@ namespace Web.Tests
         [Theory]
         [InlineData("/Courses/Edit/", CourseId, "e0000000-0000-0000-0000-000000000002")]
         [InlineData("/AdminDashboard/Settings/", SettingsId, "30000000-0000-0000-0000-000000000002")]
+        [InlineData("/Questions/Edit/", "f1000000-0000-0000-0000-000000000001", "f1000000-0000-0000-0000-000000000002")]
         public async Task Edit_PostedIdOtherThanRouteId_IsNotFound(string path, string id, string postedId)
         {
             await using var app = await TestApp.StartAsync("admin");
