@@ -155,7 +155,7 @@ Models.Test
                     <div class=""card-body"">
                         <div class=""row"">
                             <div class=""col-md-6 mb-3"">
-                                <label asp-for=""ModuleId"" class=""form-label"">");
+                                <label for=""ModuleId"" class=""form-label"">");
             WriteLiteral("Module <span class=\"text-danger\">*</span></label>\r\n                                <div class=\"input-group\">\r\n                                    ");
 #nullable restore
 #line (84,37)-(84,132) 1 "c:\Users\devuser\source\repos\PersonaCare\PersonaCare_ASP.NET_CORE_MVC_Web_App(v3)\PersonaCare_ASP.NETCore_MVC_Web_App\Web\Views\Tests\Create.cshtml"
@@ -169,24 +169,30 @@ Models.Test
                                         <i class=""fa-solid fa-plus""></i>
                                     </a>
                                 </div>
-                                <span asp-validation-for=""ModuleId"" class=""text-danger""></span>
+                                ");
+            Write(Html.ValidationMessage("ModuleId", new { @class = "text-danger" }));
+            WriteLiteral(@"
                             </div>
 
                             <div class=""col-md-6 mb-3"">
-                                <label asp-for=""Title"" class=""form-label"">Test Title <span class=""text-danger"">*</span></label>
+                                <label for=""Title"" class=""form-label"">Test Title <span class=""text-danger"">*</span></label>
                                 <input name=""Title"" id=""Title"" class=""form-control"" placeholder=""Enter test title"" maxlength=""200"" />
-                                <span asp-validation-for=""Title"" class=""text-danger""></span>
+                                ");
+            Write(Html.ValidationMessage("Title", new { @class = "text-danger" }));
+            WriteLiteral(@"
                             </div>
 
                             <div class=""col-12 mb-3"">
-                                <label asp-for=""Description"" class=""form-label"">Description</label>
+                                <label for=""Description"" class=""form-label"">Description</label>
                                 <textarea name=""Description"" id=""Description"" class=""form-c");
             WriteLiteral(@"ontrol"" rows=""2"" placeholder=""Describe what this test covers...""></textarea>
-                                <span asp-validation-for=""Description"" class=""text-danger""></span>
+                                ");
+            Write(Html.ValidationMessage("Description", new { @class = "text-danger" }));
+            WriteLiteral(@"
                             </div>
 
                             <div class=""col-md-4 mb-3"">
-                                <label asp-for=""TestType"" class=""form-label"">Test Type <span class=""text-danger"">*</span></label>
+                                <label for=""TestType"" class=""form-label"">Test Type <span class=""text-danger"">*</span></label>
                                 ");
 #nullable restore
 #line (103,33)-(103,141) 1 "c:\Users\devuser\source\repos\PersonaCare\PersonaCare_ASP.NET_CORE_MVC_Web_App(v3)\PersonaCare_ASP.NETCore_MVC_Web_App\Web\Views\Tests\Create.cshtml"
@@ -196,11 +202,13 @@ Models.Test
 #line hidden
 #nullable disable
             WriteLiteral(@"
-                                <span asp-validation-for=""TestType"" class=""text-danger""></span>
+                                ");
+            Write(Html.ValidationMessage("TestType", new { @class = "text-danger" }));
+            WriteLiteral(@"
                             </div>
 
                             <div class=""col-md-4 mb-3"">
-                                <label asp-for=""Difficulty"" class=""form-label"">Difficulty <span class=""text-danger"">*</span></label>
+                                <label for=""Difficulty"" class=""form-label"">Difficulty <span class=""text-danger"">*</span></label>
                                 ");
 #nullable restore
 #line (108,33)-(108,146) 1 "c:\Users\devuser\source\repos\PersonaCare\PersonaCare_ASP.NET_CORE_MVC_Web_App(v3)\PersonaCare_ASP.NETCore_MVC_Web_App\Web\Views\Tests\Create.cshtml"
@@ -210,11 +218,13 @@ Models.Test
 #line hidden
 #nullable disable
             WriteLiteral(@"
-                                <span asp-validation-for=""Difficulty"" class=""text-danger""></span>
+                                ");
+            Write(Html.ValidationMessage("Difficulty", new { @class = "text-danger" }));
+            WriteLiteral(@"
                             </div>
 
                             <div class=""col-md-4 mb-3"">
-                                <label asp-for=""Status"" class=""form-label"">Status <span class=""text-danger"">*</span></label>
+                                <label for=""Status"" class=""form-label"">Status <span class=""text-danger"">*</span></label>
                                 ");
 #nullable restore
 #line (113,33)-(113,134) 1 "c:\Users\devuser\source\repos\PersonaCare\PersonaCare_ASP.NET_CORE_MVC_Web_App(v3)\PersonaCare_ASP.NETCore_MVC_Web_App\Web\Views\Tests\Create.cshtml"
@@ -224,7 +234,9 @@ Models.Test
 #line hidden
 #nullable disable
             WriteLiteral(@"
-                                <span asp-validation-for=""Status"" class=""text-danger""></span>
+                                ");
+            Write(Html.ValidationMessage("Status", new { @class = "text-danger" }));
+            WriteLiteral(@"
                             </div>
                         </div>
                     </div>
@@ -238,30 +250,37 @@ Models.Test
                     <div class=""card-body"">
                         <div class=""row"">
                             <div class=""col-md-3 mb-3"">
-                                <label asp-for=""Duration"" class=""form-label"">Duration (min) <span class=""text-danger"">*</span></label>
+                                <label for=""durationInput"" class=""form-label"">Duration (min) <span class=""text-danger"">*</span></label>
                                 <input name=""Duration"" id=""durationInput"" class=""form-control"" type=""number"" min=""1"" max=""480"" placeholder=");
             WriteLiteral(@"""30"" />
-                                <span asp-validation-for=""Duration"" class=""text-danger""></span>
+                                ");
+            Write(Html.ValidationMessage("Duration", new { @class = "text-danger" }));
+            WriteLiteral(@"
                             </div>
                             
                             <div class=""col-md-3 mb-3"">
-                                <label asp-for=""TotalMarks"" class=""form-label"">Total Marks <span class=""text-danger"">*</span></label>
+                                <label for=""TotalMarks"" class=""form-label"">Total Marks <span class=""text-danger"">*</span></label>
                                 <input name=""TotalMarks"" id=""TotalMarks"" class=""form-control"" type=""number"" min=""1"" max=""1000"" placeholder=""100"" />
-                                <span asp-validation-for=""TotalMarks"" class=""text-danger""></span>
+                                ");
+            Write(Html.ValidationMessage("TotalMarks", new { @class = "text-danger" }));
+            WriteLiteral(@"
                             </div>
                             
                             <div class=""col-md-3 mb-3"">
-                                <label asp-for=""PassingMarks"" class=""form-label"">Passing Marks <span class=""text-danger"">*</span></label>
+                                <label for=""PassingMarks"" class=""form-label"">Passing Marks <span class=""text-danger"">*</span></label>
                                 <input name=""PassingMarks"" id=""PassingMarks"" class=""form-control"" type=""number"" min=""1"" max=""1000"" placeholder=""50"" />
-                                <span asp-v");
-            WriteLiteral(@"alidation-for=""PassingMarks"" class=""text-danger""></span>
+                                ");
+            Write(Html.ValidationMessage("PassingMarks", new { @class = "text-danger" }));
+            WriteLiteral(@"
                             </div>
 
                             <div class=""col-md-3 mb-3"">
-                                <label asp-for=""MaxAttempts"" class=""form-label"">Max Attempts <span class=""text-danger"">*</span></label>
+                                <label for=""maxAttemptsInput"" class=""form-label"">Max Attempts <span class=""text-danger"">*</span></label>
                                 <input name=""MaxAttempts"" class=""form-control"" id=""maxAttemptsInput"" type=""number"" min=""0"" placeholder=""1"" />
                                 <small class=""text-muted"">0 = unlimited</small>
-                                <span asp-validation-for=""MaxAttempts"" class=""text-danger""></span>
+                                ");
+            Write(Html.ValidationMessage("MaxAttempts", new { @class = "text-danger" }));
+            WriteLiteral(@"
                             </div>
                         </div>
                         <div class=""row"">
@@ -297,18 +316,22 @@ Models.Test
                     <div class=""card-body"">
                         <div class=""row"">
                             <div class=""col-md-6 mb-3"">
-                                <label asp-for=""StartDate"" class=""form-label"">Start Date & Time</label>
+                                <label for=""startDateInput"" class=""form-label"">Start Date & Time</label>
                                 <input name=""StartDate"" class=""form-control"" type=""datetime-local"" id=""startDateInput"" />
       ");
             WriteLiteral(@"                          <small class=""text-muted"">Leave empty for immediate availability</small>
-                                <span asp-validation-for=""StartDate"" class=""text-danger""></span>
+                                ");
+            Write(Html.ValidationMessage("StartDate", new { @class = "text-danger" }));
+            WriteLiteral(@"
                             </div>
                             
                             <div class=""col-md-6 mb-3"">
-                                <label asp-for=""EndDate"" class=""form-label"">End Date & Time</label>
+                                <label for=""endDateInput"" class=""form-label"">End Date & Time</label>
                                 <input name=""EndDate"" class=""form-control"" type=""datetime-local"" id=""endDateInput"" />
                                 <small class=""text-muted"">Leave empty for no end date</small>
-                                <span asp-validation-for=""EndDate"" class=""text-danger""></span>
+                                ");
+            Write(Html.ValidationMessage("EndDate", new { @class = "text-danger" }));
+            WriteLiteral(@"
                             </div>
                         </div>
                         

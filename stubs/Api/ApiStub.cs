@@ -56,15 +56,8 @@ namespace Stubs.Api
         {
             api.MapGet("/{entity}", (string entity) => Results.Json(store.All(entity)));
 
-            api.MapGet("/{entity}/{id:guid}", (string entity, Guid id) =>
-            {
-                var record = store.First(entity, ById(entity, id));
-                if (record != null)
-                {
-                    return Results.Json(record);
-                }
-                return IsProfile(entity) ? Results.Content("null", "application/json") : Results.NotFound();
-            });
+            // A record that isn't there answers JSON null, which the callers' null checks read.
+            api.MapGet("/{entity}/{id:guid}", (string entity, Guid id) => OneOrNull(store.First(entity, ById(entity, id))));
 
             api.MapPost("/{entity}", async (string entity, HttpRequest request) =>
             {
@@ -105,7 +98,7 @@ namespace Stubs.Api
                 Results.Json(store.Where("question", q => Json.Is(q, "testId", testId)).OrderBy(q => Json.Num(q, "sequenceOrder")).ToList()));
 
             api.MapGet("/question/getbyid/{id}", (string id) =>
-                store.First("question", q => Json.Is(q, "id", id)) is { } question ? Results.Json(question) : Results.NotFound());
+                OneOrNull(store.First("question", q => Json.Is(q, "id", id))));
 
             api.MapGet("/answer/question/{questionId}", (string questionId) =>
                 Results.Json(store.Where("answer", a => Json.Is(a, "questionId", questionId)).OrderBy(a => Json.Num(a, "displayOrder")).ToList()));
@@ -220,6 +213,9 @@ namespace Stubs.Api
                 });
             });
         }
+
+        private static IResult OneOrNull(JsonObject? record) =>
+            record != null ? Results.Json(record) : Results.Content("null", "application/json");
 
         private static bool IsProfile(string entity) => string.Equals(entity, "userprofile", StringComparison.OrdinalIgnoreCase);
 

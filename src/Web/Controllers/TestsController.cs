@@ -68,6 +68,12 @@ namespace Web.Controllers
         [AuthorizeRoles("Admin", "Instructor")]
         public async Task<IActionResult> Create(Test test)
         {
+            if (!ModelState.IsValid)
+            {
+                await LoadSelectListsAsync();
+                return View(test);
+            }
+
             test.Id = Guid.NewGuid();
             test.CreatedAt = DateTime.UtcNow;
             test.UpdatedAt = DateTime.UtcNow;
