@@ -17,6 +17,7 @@ namespace Web.Tests
 
             Assert.Equal(HttpStatusCode.Redirect, response.StatusCode);
             Assert.Equal(page, response.Headers.Location?.OriginalString);
+            Assert.Equal(HttpStatusCode.OK, (await app.Client.GetAsync(page)).StatusCode);
             var log = Assert.Single(app.Store.All("activitylog"));
             Assert.Equal("UserLoggedIn", Json.Str(log, "eventType"));
             Assert.Equal(Json.Str(app.Store.First("user", u => Json.Str(u, "userName") == user)!, "id"), Json.Str(log, "userId"));
@@ -59,8 +60,8 @@ namespace Web.Tests
 
             Assert.Equal("/Account/Login", response.Headers.Location?.OriginalString);
             Assert.Contains(app.Store.All("activitylog"), l => Json.Str(l, "eventType") == "UserLoggedOut");
-            var page = await app.Client.GetAsync("/Roles");
-            Assert.StartsWith("/Account/Login", page.Headers.Location?.OriginalString);
+            // A signed-in user who opens Login is sent on; after sign-out the form shows.
+            Assert.Equal(HttpStatusCode.OK, (await app.Client.GetAsync("/Account/Login")).StatusCode);
         }
 
         [Fact]

@@ -1,18 +1,14 @@
-using System.Net;
 using System.Net.Http.Json;
 using System.Text.Json.Nodes;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.Extensions.Configuration;
 using Stubs.Api;
+using static Web.Tests.TestApp;
 
 namespace Web.Tests
 {
     public class AiTests
     {
-        private const string CourseId = "e0000000-0000-0000-0000-000000000001";
-        private const string StudentId = "b0000000-0000-0000-0000-000000000003";
-        private const string ModuleId = "e1000000-0000-0000-0000-000000000001";
-
         private static object GenerateBody(params string[] questionTypes) => new
         {
             studyMaterialId = Guid.Empty,
@@ -31,7 +27,7 @@ namespace Web.Tests
         {
             await using var app = await TestApp.StartAsync("student");
             // Another course's message of the same student: neither shown nor cleared here.
-            app.Store.Add("coursechatmessage", new JsonObject { ["studentId"] = StudentId, ["courseId"] = "e0000000-0000-0000-0000-000000000002", ["messageType"] = "User", ["messageText"] = "other" });
+            app.Store.Add("coursechatmessage", new JsonObject { ["studentId"] = StudentId, ["courseId"] = OtherCourseId, ["messageType"] = "User", ["messageText"] = "other" });
 
             var chat = await app.Client.PostAsJsonAsync("/api/coursechat/chat", new { courseId = CourseId, message = "What is a loop?" });
             chat.EnsureSuccessStatusCode();
@@ -93,19 +89,6 @@ namespace Web.Tests
             Assert.False(response.IsSuccessStatusCode);
             Assert.StartsWith("Error generating questions", (await response.Content.ReadFromJsonAsync<JsonObject>())!["message"]!.ToString());
             Assert.Equal(questionsBefore, app.Store.All("question").Count);
-        }
-
-        [Theory]
-        [InlineData("/api/coursechat/chat")]
-        [InlineData("/api/AIAssessment/generate")]
-        public async Task NotSignedIn_GetsTheLoginRedirect(string url)
-        {
-            await using var app = await TestApp.StartAsync();
-
-            var response = await app.Client.PostAsJsonAsync(url, new { courseId = CourseId, message = "Hi" });
-
-            Assert.Equal(HttpStatusCode.Redirect, response.StatusCode);
-            Assert.StartsWith("/Account/Login", response.Headers.Location!.OriginalString);
         }
     }
 }

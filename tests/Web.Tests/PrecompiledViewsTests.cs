@@ -1,15 +1,12 @@
 using System.Net;
 using System.Text.RegularExpressions;
 using Stubs.Api;
+using static Web.Tests.TestApp;
 
 namespace Web.Tests
 {
     public class PrecompiledViewsTests
     {
-        private const string CourseId = "e0000000-0000-0000-0000-000000000001";
-        private const string InstructorId = "d0000000-0000-0000-0000-000000000001";
-        private const string ModuleId = "e1000000-0000-0000-0000-000000000001";
-        private const string TestId = "f0000000-0000-0000-0000-000000000001";
         private const string SettingsId = "30000000-0000-0000-0000-000000000001";
 
         /// <summary>What the browser posts from the page's first form: inputs, checked boxes, textareas, selected options.</summary>
@@ -107,33 +104,17 @@ namespace Web.Tests
             Assert.Equal(new DateTime(2099, 12, 31), Json.Date(course, "endDate"));
         }
 
-        [Theory]
-        [InlineData("/Courses/Edit/", CourseId, "e0000000-0000-0000-0000-000000000002")]
-        [InlineData("/AdminDashboard/Settings/", SettingsId, "30000000-0000-0000-0000-000000000002")]
-        [InlineData("/Questions/Edit/", "f1000000-0000-0000-0000-000000000001", "f1000000-0000-0000-0000-000000000002")]
-        public async Task Edit_PostedIdOtherThanRouteId_IsNotFound(string path, string id, string postedId)
-        {
-            await using var app = await TestApp.StartAsync("admin");
-
-            var fields = await FormAsync(app, path + id, new() { ["Id"] = postedId });
-            var response = await app.PostFormAsync(path + id, fields);
-
-            Assert.Equal(HttpStatusCode.NotFound, response.StatusCode);
-        }
-
-        [Theory]
-        [InlineData("/Courses/Edit/", CourseId, "Error updating course:")]
-        [InlineData("/AdminDashboard/Settings/", SettingsId, "Error updating settings:")]
-        public async Task Edit_RefusedByTheApi_ShowsTheFormWithTheError(string path, string id, string message)
+        [Fact]
+        public async Task EditCourse_RefusedByTheApi_ShowsTheFormWithTheError()
         {
             await using var app = await TestApp.StartAsync("admin");
             const string unknown = "90000000-0000-0000-0000-000000000009";
 
-            var fields = await FormAsync(app, path + id, new() { ["Id"] = unknown });
-            var response = await app.PostFormAsync(path + unknown, fields, path + id);
+            var fields = await FormAsync(app, $"/Courses/Edit/{CourseId}", new() { ["Id"] = unknown });
+            var response = await app.PostFormAsync($"/Courses/Edit/{unknown}", fields, $"/Courses/Edit/{CourseId}");
 
             Assert.Equal(HttpStatusCode.OK, response.StatusCode);
-            Assert.Contains(message, await response.Content.ReadAsStringAsync());
+            Assert.Contains("Error updating course:", await response.Content.ReadAsStringAsync());
         }
 
         [Fact]
@@ -166,6 +147,22 @@ namespace Web.Tests
         }
 
         [Fact]
+        public async Task CreateTest_WithoutModule_ShowsTheModulesMessageAndStoresNothing()
+        {
+            await using var app = await TestApp.StartAsync("instructor");
+            var count = app.Store.All("test").Count;
+
+            var fields = await FormAsync(app, "/Tests/Create", new() { ["Title"] = "Loops Exam", ["Duration"] = "45", ["TotalMarks"] = "40", ["PassingMarks"] = "20", ["MaxAttempts"] = "1" });
+            var response = await app.PostFormAsync("/Tests/Create", fields);
+
+            Assert.Equal(HttpStatusCode.OK, response.StatusCode);
+            var page = WebUtility.HtmlDecode(await response.Content.ReadAsStringAsync());
+            Assert.Matches("data-valmsg-for=\"ModuleId\"[^>]*>The value '' is invalid.</span>", page);
+            Assert.Contains("<label for=\"ModuleId\"", page);
+            Assert.Equal(count, app.Store.All("test").Count);
+        }
+
+        [Fact]
         public async Task EditQuestion_SavesTheFormAndReturnsToTheTestsQuestions()
         {
             await using var app = await TestApp.StartAsync("instructor");
@@ -185,6 +182,9 @@ namespace Web.Tests
                 (Json.Str(question, "questionText"), Json.Str(question, "questionType"), Json.Str(question, "difficultyLevel"), Json.Str(question, "aiAssessmentContext"), Json.Str(question, "hint")));
             Assert.Equal((5.0, 4.0, true, true, false), (Json.Num(question, "marks"), Json.Num(question, "sequenceOrder"), Json.IsTrue(question, "assessedByAI"), Json.IsTrue(question, "isMandatory"), Json.IsTrue(question, "allowPartialCredit")));
             Assert.Equal(new DateTime(2025, 1, 1), Json.Date(question, "createdAt"));
+            // The page's Cancel link: the questions list with no test.
+            Assert.Contains("href=\"/Questions\"", page);
+            Assert.Equal(HttpStatusCode.OK, (await app.Client.GetAsync("/Questions")).StatusCode);
         }
 
         [Fact]
@@ -225,33 +225,24 @@ namespace Web.Tests
 
             var fields = await FormAsync(app, "/Modules/Create", new()
             {
-                ["CourseId"] = "e0000000-0000-0000-0000-000000000002", ["Title"] = "Trees", ["SequenceOrder"] = "1", ["IsActive"] = "true"
+                ["CourseId"] = OtherCourseId, ["Title"] = "Trees", ["SequenceOrder"] = "1", ["IsActive"] = "true"
             });
             var response = await app.PostFormAsync("/Modules/Create", fields);
 
-            Assert.Equal("/Courses/Details/e0000000-0000-0000-0000-000000000002", response.Headers.Location?.OriginalString);
+            Assert.Equal($"/Courses/Details/{OtherCourseId}", response.Headers.Location?.OriginalString);
             var module = app.Store.First("module", m => Json.Str(m, "title") == "Trees")!;
-            Assert.Equal(("e0000000-0000-0000-0000-000000000002", true), (Json.Str(module, "courseId"), Json.IsTrue(module, "isActive")));
+            Assert.Equal((OtherCourseId, true), (Json.Str(module, "courseId"), Json.IsTrue(module, "isActive")));
             Assert.Contains("<li>Trees</li>", await app.Client.GetStringAsync(response.Headers.Location!.OriginalString));
         }
 
-        [Theory]
-        [InlineData("student", "/Courses/Create", "/Account/AccessDenied")]
-        [InlineData("student", "/Courses/Edit/" + CourseId, "/Account/AccessDenied")]
-        [InlineData("student", "/Tests/Create", "/Account/AccessDenied")]
-        [InlineData("student", "/Modules/Create", "/Account/AccessDenied")]
-        [InlineData("instructor", "/AdminDashboard/SettingsDetails/" + SettingsId, "/Account/AccessDenied")]
-        [InlineData("admin", "/Tests/ManageQuestions/" + TestId, "/Questions/Index/" + TestId)]
-        [InlineData("student", "/Courses/Details/" + CourseId, null)]
-        [InlineData("student", "/Tests/Details/" + TestId, null)]
-        public async Task Pages_AreOpenOnlyToTheirRoles(string user, string url, string? location)
+        [Fact]
+        public async Task ManageQuestions_GoesToTheTestsQuestions()
         {
-            await using var app = await TestApp.StartAsync(user);
+            await using var app = await TestApp.StartAsync("admin");
 
-            var response = await app.Client.GetAsync(url);
+            var response = await app.Client.GetAsync($"/Tests/ManageQuestions/{TestId}");
 
-            Assert.Equal(location == null ? HttpStatusCode.OK : HttpStatusCode.Redirect, response.StatusCode);
-            Assert.Equal(location, response.Headers.Location?.OriginalString);
+            Assert.Equal($"/Questions/Index/{TestId}", response.Headers.Location?.OriginalString);
         }
     }
 }

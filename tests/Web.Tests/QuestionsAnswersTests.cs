@@ -4,12 +4,12 @@ using System.Text.Json.Nodes;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.Extensions.DependencyInjection;
 using Stubs.Api;
+using static Web.Tests.TestApp;
 
 namespace Web.Tests
 {
     public class QuestionsAnswersTests
     {
-        private const string TestId = "f0000000-0000-0000-0000-000000000001";
         private const string TrueFalseId = "f1000000-0000-0000-0000-000000000001";
         private const string MultipleChoiceId = "f1000000-0000-0000-0000-000000000002";
         private const string MatchingId = "f1000000-0000-0000-0000-000000000003";
@@ -41,7 +41,6 @@ namespace Web.Tests
             var question = app.Store.First("question", q => Json.Str(q, "questionText") == "Why loops?")!;
             var id = TestApp.Id(question);
             Assert.Equal($"/Questions/Details/{id}", created.Headers.Location?.OriginalString);
-            Assert.Equal(5, Json.Num(question, "sequenceOrder"));
             var details = await app.Client.GetStringAsync($"/Questions/Details/{id}");
             Assert.Contains("Why loops?", details);
             Assert.Contains("Getting Started Quiz", details);

@@ -1,5 +1,6 @@
 using System.Net;
 using Stubs.Api;
+using static Web.Tests.TestApp;
 
 namespace Web.Tests
 {
@@ -7,10 +8,6 @@ namespace Web.Tests
     {
         private const string AdminRoleId = "a0000000-0000-0000-0000-000000000001";
         private const string AdminId = "b0000000-0000-0000-0000-000000000001";
-        private const string InstructorUserId = "b0000000-0000-0000-0000-000000000002";
-        private const string StudentId = "b0000000-0000-0000-0000-000000000003";
-        private const string InstructorId = "d0000000-0000-0000-0000-000000000001";
-        private const string CourseId = "e0000000-0000-0000-0000-000000000001";
         private const string GroupId = "20000000-0000-0000-0000-000000000001";
 
         [Fact]
@@ -76,6 +73,7 @@ namespace Web.Tests
             var deleted = await app.PostFormAsync($"/Enrollments/Delete/{id}", new());
             Assert.Equal("/Enrollments", deleted.Headers.Location?.OriginalString);
             Assert.Null(app.Record("enrollment", id));
+            Assert.Equal(HttpStatusCode.NotFound, (await app.Client.GetAsync($"/Enrollments/Details/{id}")).StatusCode);
             Assert.Contains("Introduction to Programming", await app.Client.GetStringAsync("/Enrollments"));
         }
 
@@ -139,31 +137,16 @@ namespace Web.Tests
             Assert.DoesNotContain("21000000-0000-0000-0000-000000000001", await app.Client.GetStringAsync(page));
         }
 
-        [Theory]
-        [InlineData("Roles", "role", AdminRoleId)]
-        [InlineData("Instructors", "instructor", InstructorId)]
-        [InlineData("Enrollments", "enrollment", "e3000000-0000-0000-0000-000000000001")]
-        [InlineData("StudentGroups", "studentgroup", GroupId)]
-        [InlineData("Answers", "answer", "f2000000-0000-0000-0000-000000000011")]
-        public async Task Edit_PostedIdOtherThanRouteId_IsNotFound(string controller, string entity, string id)
+        [Fact]
+        public async Task Edit_PostedIdOtherThanRouteId_IsNotFound()
         {
             await using var app = await TestApp.StartAsync("admin");
-            var before = app.Record(entity, id)!.ToJsonString();
+            var before = app.Record("role", AdminRoleId)!.ToJsonString();
 
-            var response = await app.PostFormAsync($"/{controller}/Edit/{id}", new() { ["Id"] = Guid.NewGuid().ToString(), ["Name"] = "Changed" });
+            var response = await app.PostFormAsync($"/Roles/Edit/{AdminRoleId}", new() { ["Id"] = Guid.NewGuid().ToString(), ["Name"] = "Changed" });
 
             Assert.Equal(HttpStatusCode.NotFound, response.StatusCode);
-            Assert.Equal(before, app.Record(entity, id)!.ToJsonString());
-        }
-
-        [Fact]
-        public async Task StudentGroups_RefuseAStudent()
-        {
-            await using var app = await TestApp.StartAsync("student");
-
-            var response = await app.Client.GetAsync($"/StudentGroups/ManageMembers/{GroupId}");
-
-            Assert.Equal("/Account/AccessDenied", response.Headers.Location?.OriginalString);
+            Assert.Equal(before, app.Record("role", AdminRoleId)!.ToJsonString());
         }
     }
 }

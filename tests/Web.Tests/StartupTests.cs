@@ -1,4 +1,5 @@
 using System.Net;
+using System.Text.RegularExpressions;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Mvc.Testing;
 using Microsoft.Extensions.Configuration;
@@ -33,6 +34,23 @@ namespace Web.Tests
 
             Assert.Equal(HttpStatusCode.Redirect, response.StatusCode);
             Assert.Equal("/Account/Login?returnUrl=%2FRoles%3Fpage%3D2", response.Headers.Location?.OriginalString);
+        }
+
+        [Fact]
+        public async Task Pages_LoadTheirStylesAndScriptsFromTheAppItself()
+        {
+            using var factory = WithBaseUrl("http://127.0.0.1:9");
+            var client = factory.CreateClient();
+
+            var page = await client.GetStringAsync("/Account/Login");
+
+            var files = Regex.Matches(page, "<(?:link|script)[^>]*(?:href|src)=\"([^\"]+)\"").Select(m => m.Groups[1].Value).ToList();
+            Assert.Contains("/lib/bootstrap/dist/js/bootstrap.bundle.min.js", files);
+            foreach (var file in files)
+            {
+                Assert.StartsWith("/", file);
+                Assert.Equal(HttpStatusCode.OK, (await client.GetAsync(file)).StatusCode);
+            }
         }
     }
 }

@@ -1,15 +1,13 @@
 using System.Net;
 using System.Text.Json.Nodes;
+using System.Text.RegularExpressions;
 using Stubs.Api;
+using static Web.Tests.TestApp;
 
 namespace Web.Tests
 {
     public class StudentAreaTests
     {
-        private const string StudentId = "b0000000-0000-0000-0000-000000000003";
-        private const string Course1 = "e0000000-0000-0000-0000-000000000001";
-        private const string Course2 = "e0000000-0000-0000-0000-000000000002";
-
         private static void Add(TestApp app, string entity, string json) => app.Store.Add(entity, JsonNode.Parse(json)!.AsObject());
 
         private static async Task<HttpResponseMessage> EnrollAsync(TestApp app, string courseId) =>
@@ -17,25 +15,25 @@ namespace Web.Tests
 
         [Theory]
         [InlineData(true, "Active", StudentId, "Successfully enrolled in Data Structures!")]
-        [InlineData(false, "Pending", "b0000000-0000-0000-0000-000000000002", "Enrollment request submitted")]
+        [InlineData(false, "Pending", InstructorUserId, "Enrollment request submitted")]
         public async Task Enroll_ThroughCourseDetails_CreatesEnrollmentAndNotifies(bool auto, string status, string notified, string message)
         {
             await using var app = await TestApp.StartAsync("student");
-            app.Store.Update("course", c => Json.Is(c, "id", Course2), c => Json.Set(c, "autoEnrollmentApproval", auto));
+            app.Store.Update("course", c => Json.Is(c, "id", OtherCourseId), c => Json.Set(c, "autoEnrollmentApproval", auto));
 
-            var response = await EnrollAsync(app, Course2);
+            var response = await EnrollAsync(app, OtherCourseId);
 
-            Assert.Equal($"/StudentDashboard/CourseDetails/{Course2}", response.Headers.Location?.OriginalString);
+            Assert.Equal($"/StudentDashboard/CourseDetails/{OtherCourseId}", response.Headers.Location?.OriginalString);
             Assert.Contains(message, await app.Client.GetStringAsync(response.Headers.Location!.OriginalString));
-            var enrollment = Assert.Single(app.Store.Where("enrollment", e => Json.Is(e, "courseId", Course2)));
+            var enrollment = Assert.Single(app.Store.Where("enrollment", e => Json.Is(e, "courseId", OtherCourseId)));
             Assert.Equal(status, Json.Str(enrollment, "status"));
             Assert.Equal(auto, Json.IsTrue(enrollment, "isActive"));
             Assert.True(Json.Is(enrollment, "studentId", StudentId));
             Assert.True(Json.Is(Assert.Single(app.Store.All("notification")), "userId", notified));
 
-            var again = await EnrollAsync(app, Course2);
+            var again = await EnrollAsync(app, OtherCourseId);
             Assert.Contains("You are already enrolled in this course.", await app.Client.GetStringAsync(again.Headers.Location!.OriginalString));
-            Assert.Single(app.Store.Where("enrollment", e => Json.Is(e, "courseId", Course2)));
+            Assert.Single(app.Store.Where("enrollment", e => Json.Is(e, "courseId", OtherCourseId)));
         }
 
         [Theory]
@@ -44,12 +42,12 @@ namespace Web.Tests
         public async Task Enroll_InactiveOrFullCourse_IsRefused(string field, string value, string message)
         {
             await using var app = await TestApp.StartAsync("student");
-            app.Store.Update("course", c => Json.Is(c, "id", Course2), c => Json.Set(c, field, JsonNode.Parse(value)));
+            app.Store.Update("course", c => Json.Is(c, "id", OtherCourseId), c => Json.Set(c, field, JsonNode.Parse(value)));
 
-            var response = await EnrollAsync(app, Course2);
+            var response = await EnrollAsync(app, OtherCourseId);
 
-            Assert.Equal($"/Courses/Details/{Course2}", response.Headers.Location?.OriginalString);
-            Assert.Empty(app.Store.Where("enrollment", e => Json.Is(e, "courseId", Course2)));
+            Assert.Equal($"/Courses/Details/{OtherCourseId}", response.Headers.Location?.OriginalString);
+            Assert.Empty(app.Store.Where("enrollment", e => Json.Is(e, "courseId", OtherCourseId)));
             Assert.Contains(message, await app.Client.GetStringAsync("/StudentDashboard/AllCourses"));
         }
 
@@ -57,13 +55,13 @@ namespace Web.Tests
         public async Task CourseContent_ShowsModules_AndProgressMovesAfterViewMaterial()
         {
             await using var app = await TestApp.StartAsync("student");
-            var page = await app.Client.GetStringAsync($"/StudentDashboard/CourseContent/{Course1}");
+            var page = await app.Client.GetStringAsync($"/StudentDashboard/CourseContent/{CourseId}");
             Assert.Contains("Getting Started", page);
             Assert.Contains("Control Flow", page);
             Assert.Contains(">0%<", page);
             Assert.Contains("0 of 2 modules done", page);
 
-            Add(app, "testattempt", $$"""{"testId":"f0000000-0000-0000-0000-000000000001","studentId":"{{StudentId}}","score":9,"isCompleted":true,"isPassed":true,"timeSpentMinutes":50}""");
+            Add(app, "testattempt", $$"""{"testId":"{{TestId}}","studentId":"{{StudentId}}","score":9,"isCompleted":true,"isPassed":true,"timeSpentMinutes":50}""");
             var material = await app.Client.GetStringAsync("/StudentDashboard/ViewMaterial/e2000000-0000-0000-0000-000000000001");
             Assert.Contains("Welcome video", material);
             await app.Client.GetStringAsync("/StudentDashboard/ViewMaterial/e2000000-0000-0000-0000-000000000001");
@@ -71,7 +69,7 @@ namespace Web.Tests
 
             var progress = app.Store.Where("studentmaterialprogress", p => Json.Is(p, "studentId", StudentId) && Json.IsTrue(p, "isCompleted"));
             Assert.Equal(2, progress.Count);
-            page = await app.Client.GetStringAsync($"/StudentDashboard/CourseContent/{Course1}");
+            page = await app.Client.GetStringAsync($"/StudentDashboard/CourseContent/{CourseId}");
             Assert.Contains(">75%<", page);
             Assert.Contains("1 of 2 modules done", page);
             Assert.Contains("Best: 9/10", page);
@@ -85,7 +83,7 @@ namespace Web.Tests
         {
             await using var app = await TestApp.StartAsync("student");
 
-            var response = await app.Client.GetAsync($"/StudentDashboard/{action}/{Course2}");
+            var response = await app.Client.GetAsync($"/StudentDashboard/{action}/{OtherCourseId}");
 
             Assert.Equal($"/StudentDashboard/{back}", response.Headers.Location?.OriginalString);
             Assert.Contains("You are not enrolled in this course.", await app.Client.GetStringAsync(response.Headers.Location!.OriginalString));
@@ -101,7 +99,7 @@ namespace Web.Tests
                 Add(app, "testattempt", $$"""{"testId":"f0000000-0000-0000-0000-00000000000{{test}}","studentId":"{{StudentId}}","score":{{score}},"isCompleted":true}""");
             }
 
-            var page = await app.Client.GetStringAsync($"/StudentDashboard/CourseGradeDetails/{Course1}");
+            var page = await app.Client.GetStringAsync($"/StudentDashboard/CourseGradeDetails/{CourseId}");
 
             Assert.Contains("19% (19 of 100)", page);
             Assert.Contains("<td>90%</td>", page);
@@ -145,7 +143,9 @@ namespace Web.Tests
             Assert.Equal("/StudentDashboard/Profile", response.Headers.Location?.OriginalString);
             profile = app.Store.First("userprofile", p => Json.Is(p, "userId", StudentId))!;
             Assert.Equal("Second steps", Json.Str(profile, "headline"));
-            Assert.Contains("Nora Newer", await app.Client.GetStringAsync("/StudentDashboard/Profile"));
+            var page = await app.Client.GetStringAsync("/StudentDashboard/Profile");
+            Assert.Contains("Nora Newer", page);
+            Assert.Single(Regex.Matches(page, "Profile updated successfully!"));
         }
     }
 }

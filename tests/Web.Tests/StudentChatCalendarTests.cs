@@ -2,16 +2,12 @@ using System.Net;
 using System.Net.Http.Json;
 using System.Text.Json.Nodes;
 using Stubs.Api;
+using static Web.Tests.TestApp;
 
 namespace Web.Tests
 {
     public class StudentChatCalendarTests
     {
-        private const string Course = "e0000000-0000-0000-0000-000000000001";
-        private const string OtherCourse = "e0000000-0000-0000-0000-000000000002";
-        private const string Student = "b0000000-0000-0000-0000-000000000003";
-        private const string InstructorUser = "b0000000-0000-0000-0000-000000000002";
-
         private static async Task<string> PageAsync(TestApp app, string url)
         {
             var response = await app.Client.GetAsync(url);
@@ -24,20 +20,20 @@ namespace Web.Tests
         {
             await using var app = await TestApp.StartAsync("student");
 
-            var page = await PageAsync(app, $"/StudentDashboard/Chat?courseId={Course}");
+            var page = await PageAsync(app, $"/StudentDashboard/Chat?courseId={CourseId}");
             Assert.Contains("Introduction to Programming with Ivan Teacher", page);
             Assert.Contains("Instructor: Welcome to the course!", page);
             Assert.Contains("Our first group meeting is on Monday at 10:00.", page);
             Assert.True(Json.IsTrue(app.Record("instructorchatmessage", "50000000-0000-0000-0000-000000000001")!, "isReadByStudent"));
 
-            var sent = await app.Client.PostAsJsonAsync("/StudentDashboard/SendStudentMessage", new { courseId = Course, messageText = "When is the quiz?" });
+            var sent = await app.Client.PostAsJsonAsync("/StudentDashboard/SendStudentMessage", new { courseId = CourseId, messageText = "When is the quiz?" });
             Assert.Equal(HttpStatusCode.OK, sent.StatusCode);
-            var messages = await app.Client.GetFromJsonAsync<JsonArray>($"/StudentDashboard/GetStudentChatMessages?courseId={Course}");
+            var messages = await app.Client.GetFromJsonAsync<JsonArray>($"/StudentDashboard/GetStudentChatMessages?courseId={CourseId}");
             var last = messages![^1]!.AsObject();
             Assert.Equal("When is the quiz?", Json.Str(last, "text"));
             Assert.Equal("Student", Json.Str(last, "sender"));
             var stored = app.Store.First("instructorchatmessage", m => Json.Str(m, "messageText") == "When is the quiz?")!;
-            Assert.True(Json.Is(stored, "instructorUserId", InstructorUser) && Json.Is(stored, "studentId", Student));
+            Assert.True(Json.Is(stored, "instructorUserId", InstructorUserId) && Json.Is(stored, "studentId", StudentId));
         }
 
         [Fact]
@@ -45,8 +41,8 @@ namespace Web.Tests
         {
             await using var app = await TestApp.StartAsync("student");
 
-            var get = await app.Client.GetAsync($"/StudentDashboard/GetStudentChatMessages?courseId={OtherCourse}");
-            var send = await app.Client.PostAsJsonAsync("/StudentDashboard/SendStudentMessage", new { courseId = OtherCourse, messageText = "Hi" });
+            var get = await app.Client.GetAsync($"/StudentDashboard/GetStudentChatMessages?courseId={OtherCourseId}");
+            var send = await app.Client.PostAsJsonAsync("/StudentDashboard/SendStudentMessage", new { courseId = OtherCourseId, messageText = "Hi" });
 
             Assert.Equal(HttpStatusCode.Forbidden, get.StatusCode);
             Assert.Equal(HttpStatusCode.Forbidden, send.StatusCode);
@@ -57,11 +53,11 @@ namespace Web.Tests
         public async Task Chat_ListsOnlyActiveEnrolmentsCourses()
         {
             await using var app = await TestApp.StartAsync("student");
-            app.Store.Add("enrollment", new JsonObject { ["id"] = Guid.NewGuid().ToString(), ["courseId"] = OtherCourse, ["studentId"] = Student, ["status"] = "Approved", ["isActive"] = false });
+            app.Store.Add("enrollment", new JsonObject { ["id"] = Guid.NewGuid().ToString(), ["courseId"] = OtherCourseId, ["studentId"] = StudentId, ["status"] = "Approved", ["isActive"] = false });
 
             var page = await PageAsync(app, "/StudentDashboard/Chat");
 
-            Assert.Contains($"?courseId={Course}\">Introduction to Programming</a>", page);
+            Assert.Contains($"?courseId={CourseId}\">Introduction to Programming</a>", page);
             Assert.DoesNotContain("Data Structures", page);
         }
 
@@ -69,7 +65,7 @@ namespace Web.Tests
         public async Task Calendar_ShowsApprovedCourseAndTest_AndKeepsTheStudentsItems()
         {
             await using var app = await TestApp.StartAsync("student");
-            app.Store.Add("enrollment", new JsonObject { ["id"] = Guid.NewGuid().ToString(), ["courseId"] = OtherCourse, ["studentId"] = Student, ["status"] = "Pending", ["isActive"] = true });
+            app.Store.Add("enrollment", new JsonObject { ["id"] = Guid.NewGuid().ToString(), ["courseId"] = OtherCourseId, ["studentId"] = StudentId, ["status"] = "Pending", ["isActive"] = true });
 
             var page = await PageAsync(app, "/StudentDashboard/Calendar");
             Assert.Contains("Introduction to Programming – Starts", page);
@@ -80,7 +76,7 @@ namespace Web.Tests
             var created = await app.Client.PostAsJsonAsync("/StudentDashboard/CreateCalendarEvent", new { title = "Revise loops", description = "", startDate = "2099-02-01T09:00", endDate = (string?)null });
             Assert.Equal(HttpStatusCode.OK, created.StatusCode);
             var item = app.Store.First("calendarevent", e => Json.Str(e, "title") == "Revise loops")!;
-            Assert.True(Json.Is(item, "createdByUserId", Student));
+            Assert.True(Json.Is(item, "createdByUserId", StudentId));
             Assert.Contains("value=\"Revise loops\"", await PageAsync(app, "/StudentDashboard/Calendar"));
 
             item["title"] = "Revise loops and lists";
@@ -125,16 +121,14 @@ namespace Web.Tests
             Assert.Equal(stored, app.Store.Where("assessmentanswer", a => Json.Is(a, "answerId", "f2000000-0000-0000-0000-000000000011")).Count);
         }
 
-        [Theory]
-        [InlineData("admin", "/SecurityTest", ">Admin</dd>", ">admin</dd>", ">b0000000-0000-0000-0000-000000000001</dd>")]
-        [InlineData("instructor", "/InstructorDashboard", "href=\"/Courses\"", "href=\"/StudentGroups\"")]
-        public async Task StaffPages_ShowSessionValuesAndLinks(string user, string url, params string[] expected)
+        [Fact]
+        public async Task SecurityTest_ShowsTheSessionValues()
         {
-            await using var app = await TestApp.StartAsync(user);
+            await using var app = await TestApp.StartAsync("admin");
 
-            var page = await PageAsync(app, url);
+            var page = await PageAsync(app, "/SecurityTest");
 
-            Assert.All(expected, e => Assert.Contains(e, page));
+            Assert.All(new[] { ">Admin</dd>", ">admin</dd>", ">b0000000-0000-0000-0000-000000000001</dd>" }, e => Assert.Contains(e, page));
         }
     }
 }

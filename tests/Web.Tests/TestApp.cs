@@ -23,6 +23,15 @@ namespace Web.Tests
             ["student"] = "Student123!"
         };
 
+        // Seeded ids the test classes share.
+        public const string StudentId = "b0000000-0000-0000-0000-000000000003";
+        public const string InstructorUserId = "b0000000-0000-0000-0000-000000000002";
+        public const string InstructorId = "d0000000-0000-0000-0000-000000000001";
+        public const string CourseId = "e0000000-0000-0000-0000-000000000001";
+        public const string OtherCourseId = "e0000000-0000-0000-0000-000000000002";
+        public const string ModuleId = "e1000000-0000-0000-0000-000000000001";
+        public const string TestId = "f0000000-0000-0000-0000-000000000001";
+
         public WebApplication Api { get; }
         public Store Store { get; }
         public WebApplicationFactory<Program> Factory { get; }
