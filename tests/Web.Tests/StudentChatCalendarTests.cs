@@ -50,7 +50,7 @@ namespace Web.Tests
         }
 
         [Fact]
-        public async Task Chat_ListsOnlyActiveEnrolmentsCourses()
+        public async Task Chat_InactiveEnrolment_CourseIsNeitherListedNorMessaged()
         {
             await using var app = await TestApp.StartAsync("student");
             app.Store.Add("enrollment", new JsonObject { ["id"] = Guid.NewGuid().ToString(), ["courseId"] = OtherCourseId, ["studentId"] = StudentId, ["status"] = "Approved", ["isActive"] = false });
@@ -59,6 +59,10 @@ namespace Web.Tests
 
             Assert.Contains($"?courseId={CourseId}\">Introduction to Programming</a>", page);
             Assert.DoesNotContain("Data Structures", page);
+            var get = await app.Client.GetAsync($"/StudentDashboard/GetStudentChatMessages?courseId={OtherCourseId}");
+            var send = await app.Client.PostAsJsonAsync("/StudentDashboard/SendStudentMessage", new { courseId = OtherCourseId, messageText = "Hi" });
+            Assert.Equal((HttpStatusCode.Forbidden, HttpStatusCode.Forbidden), (get.StatusCode, send.StatusCode));
+            Assert.Single(app.Store.All("instructorchatmessage"));
         }
 
         [Fact]
@@ -79,9 +83,12 @@ namespace Web.Tests
             Assert.True(Json.Is(item, "createdByUserId", StudentId));
             Assert.Contains("value=\"Revise loops\"", await PageAsync(app, "/StudentDashboard/Calendar"));
 
+            item = (JsonObject)item.DeepClone();
             item["title"] = "Revise loops and lists";
+            item["createdByUserId"] = InstructorUserId;
             var updated = await app.Client.PutAsJsonAsync("/StudentDashboard/UpdateCalendarEvent", item);
             Assert.Equal(HttpStatusCode.OK, updated.StatusCode);
+            Assert.True(Json.Is(app.Record("calendarevent", TestApp.Id(item))!, "createdByUserId", StudentId));
             Assert.Contains("value=\"Revise loops and lists\"", await PageAsync(app, "/StudentDashboard/Calendar"));
 
             var deleted = await app.Client.DeleteAsync($"/StudentDashboard/DeleteCalendarEvent?id={TestApp.Id(item)}");
@@ -90,7 +97,7 @@ namespace Web.Tests
         }
 
         [Fact]
-        public async Task Calendar_UnknownItem_UpdateAndDeleteAnswer500()
+        public async Task Calendar_UnknownItem_Answers500_AndAnotherUsersItemIsRefused()
         {
             await using var app = await TestApp.StartAsync("student");
             var id = Guid.NewGuid();
@@ -100,6 +107,14 @@ namespace Web.Tests
 
             Assert.Equal(HttpStatusCode.InternalServerError, updated.StatusCode);
             Assert.Equal(HttpStatusCode.InternalServerError, deleted.StatusCode);
+
+            var others = new JsonObject { ["id"] = id.ToString(), ["title"] = "Office hours", ["startDate"] = "2099-03-01T10:00:00", ["createdByUserId"] = InstructorUserId };
+            app.Store.Add("calendarevent", others);
+            updated = await app.Client.PutAsJsonAsync("/StudentDashboard/UpdateCalendarEvent", new { id, title = "x", startDate = "2099-02-01T09:00", createdByUserId = StudentId });
+            deleted = await app.Client.DeleteAsync($"/StudentDashboard/DeleteCalendarEvent?id={id}");
+
+            Assert.Equal((HttpStatusCode.Forbidden, HttpStatusCode.Forbidden), (updated.StatusCode, deleted.StatusCode));
+            Assert.Equal("Office hours", Json.Str(app.Record("calendarevent", id)!, "title"));
         }
 
         [Theory]

@@ -27,8 +27,7 @@ namespace Web.Controllers
                 // Get enrolled courses
                 var enrollmentsResp = await httpClient.GetFromJsonAsync<List<Enrollment>>("api/enrollment");
                 var allEnrollments = enrollmentsResp ?? new List<Enrollment>();
-                // Only active enrollments count here, while the message and send actions accept
-                // any enrollment row for the course regardless of IsActive.
+                // Only active enrollments count here, as in the message and send actions.
                 var studentEnrollments = allEnrollments.Where(e => e.StudentId == studentId && e.IsActive).ToList();
                 // Distinct keeps a student with several enrollment rows in one course from getting
                 // duplicate conversations.
@@ -162,9 +161,8 @@ namespace Web.Controllers
             // Verify student is enrolled
             var enrollmentsResp = await httpClient.GetFromJsonAsync<List<Enrollment>>("api/enrollment");
             var allEnrollments = enrollmentsResp ?? new List<Enrollment>();
-            // Enrollment is checked against every row for the pair, with no IsActive or Status
-            // filter.
-            var enrollment = allEnrollments.FirstOrDefault(e => e.StudentId == studentId && e.CourseId == courseId);
+            // Only an active enrollment row for the pair counts, with no Status filter.
+            var enrollment = allEnrollments.FirstOrDefault(e => e.StudentId == studentId && e.CourseId == courseId && e.IsActive);
 
             if (enrollment == null)
             {
@@ -224,7 +222,7 @@ namespace Web.Controllers
             // Verify student is enrolled
             var enrollmentsResp = await httpClient.GetFromJsonAsync<List<Enrollment>>("api/enrollment");
             var allEnrollments = enrollmentsResp ?? new List<Enrollment>();
-            var enrollment = allEnrollments.FirstOrDefault(e => e.StudentId == studentId && e.CourseId == request.CourseId);
+            var enrollment = allEnrollments.FirstOrDefault(e => e.StudentId == studentId && e.CourseId == request.CourseId && e.IsActive);
 
             if (enrollment == null)
             {

@@ -41,7 +41,20 @@ namespace Web.Controllers
         [HttpPut]
         public async Task<IActionResult> UpdateCalendarEvent([FromBody] CalendarEventItem item)
         {
+            var userIdStr = HttpContext.Session.GetString("UserId");
+            if (string.IsNullOrEmpty(userIdStr) || !Guid.TryParse(userIdStr, out var loggedInUserId))
+            {
+                return Unauthorized();
+            }
+
             var client = _httpClientService.GetClient();
+            // Another user's item is refused, and the creator stays the signed-in student.
+            var existing = await client.GetFromJsonAsync<CalendarEventItem>($"api/calendarevent/{item.Id}");
+            if (existing != null && existing.CreatedByUserId != loggedInUserId)
+            {
+                return StatusCode(403);
+            }
+            item.CreatedByUserId = loggedInUserId;
             var response = await client.PutAsJsonAsync($"api/calendarevent/{item.Id}", item);
             
             if (!response.IsSuccessStatusCode)
@@ -56,7 +69,18 @@ namespace Web.Controllers
         [HttpDelete]
         public async Task<IActionResult> DeleteCalendarEvent(Guid id)
         {
+            var userIdStr = HttpContext.Session.GetString("UserId");
+            if (string.IsNullOrEmpty(userIdStr) || !Guid.TryParse(userIdStr, out var loggedInUserId))
+            {
+                return Unauthorized();
+            }
+
             var client = _httpClientService.GetClient();
+            var existing = await client.GetFromJsonAsync<CalendarEventItem>($"api/calendarevent/{id}");
+            if (existing != null && existing.CreatedByUserId != loggedInUserId)
+            {
+                return StatusCode(403);
+            }
             var response = await client.DeleteAsync($"api/calendarevent/{id}");
             
             if (!response.IsSuccessStatusCode)
