@@ -172,22 +172,33 @@ namespace Web.Tests
         }
 
         [Fact]
-        public async Task CreateAnswerAjax_RefusedByTheApi_Is400WithSuccessFalse()
+        public async Task AnswerWrites_RefusedByTheApi_ShowTheReasonAndKeepTheRecords()
         {
-            await using var app = await TestApp.StartAsync("instructor", b => b.ConfigureServices(s => s.AddHttpClient("Api").AddHttpMessageHandler(() => new RefuseAnswerPosts())));
+            await using var app = await TestApp.StartAsync("instructor", b => b.ConfigureServices(s => s.AddHttpClient("Api").AddHttpMessageHandler(() => new RefuseAnswerWrites())));
+            var answer = Answers(app, EssayId)[0];
+            var id = TestApp.Id(answer);
 
             var response = await app.Client.PostAsJsonAsync("/Answers/CreateAnswerAjax", new { questionId = EssayId, questionType = "Essay", answerText = "inline" });
-
             Assert.Equal(HttpStatusCode.BadRequest, response.StatusCode);
             var body = JsonNode.Parse(await response.Content.ReadAsStringAsync())!;
             Assert.Equal((false, "refused"), ((bool)body["success"]!, (string?)body["message"]));
+
+            var created = await app.PostFormAsync("/Answers/Create", new() { ["QuestionId"] = EssayId, ["AnswerText"] = "To keep values", ["DisplayOrder"] = "2" });
+            Assert.Contains("Error creating answer: refused", await created.Content.ReadAsStringAsync());
+            var edited = await app.PostFormAsync($"/Answers/Edit/{id}", new() { ["Id"] = id, ["QuestionId"] = EssayId, ["QuestionType"] = "Essay", ["AnswerText"] = "To name values" });
+            Assert.Contains("Error updating answer: refused", await edited.Content.ReadAsStringAsync());
+            await app.PostFormAsync($"/Answers/Delete/{id}", new() { ["questionId"] = EssayId }, $"/Questions/Details/{EssayId}");
+            var details = await app.Client.GetStringAsync($"/Questions/Details/{EssayId}");
+            Assert.Contains("Error deleting answer.", details);
+            Assert.DoesNotContain("Answer deleted successfully!", details);
+            Assert.Equal(answer.ToJsonString(), app.Record("answer", id)!.ToJsonString());
         }
 
-        // Stands for an API that refuses new answers.
-        private sealed class RefuseAnswerPosts : DelegatingHandler
+        // Stands for an API that refuses every change to answers.
+        private sealed class RefuseAnswerWrites : DelegatingHandler
         {
             protected override Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken cancellationToken) =>
-                request.Method == HttpMethod.Post && request.RequestUri!.AbsolutePath == "/api/answer"
+                request.Method != HttpMethod.Get && request.RequestUri!.AbsolutePath.StartsWith("/api/answer")
                     ? Task.FromResult(new HttpResponseMessage(HttpStatusCode.BadRequest) { Content = new StringContent("refused") })
                     : base.SendAsync(request, cancellationToken);
         }

@@ -102,7 +102,7 @@ namespace Web.Controllers
                         }
                         answer.DisplayOrder = displayOrder++;
                         answer.IsActive = true;
-                        await httpClient.PostAsJsonAsync("api/answer", answer);
+                        (await httpClient.PostAsJsonAsync("api/answer", answer)).EnsureSuccessStatusCode();
                     }
                 }
 

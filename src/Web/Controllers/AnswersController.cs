@@ -96,8 +96,12 @@ namespace Web.Controllers
                     answer.QuestionType = "MultipleChoice";
                 }
 
-                await httpClient.PostAsJsonAsync("api/answer", answer);
-                return RedirectToAction(nameof(Index));
+                var response = await httpClient.PostAsJsonAsync("api/answer", answer);
+                if (response.IsSuccessStatusCode)
+                {
+                    return RedirectToAction(nameof(Index));
+                }
+                ModelState.AddModelError(string.Empty, "Error creating answer: " + await response.Content.ReadAsStringAsync());
             }
 
             var httpClientReload = _httpClientService.GetClient();
@@ -137,8 +141,12 @@ namespace Web.Controllers
             if (ModelState.IsValid)
             {
                 var httpClient = _httpClientService.GetClient();
-                await httpClient.PutAsJsonAsync($"api/answer/{id}", answer);
-                return RedirectToAction(nameof(Index));
+                var response = await httpClient.PutAsJsonAsync($"api/answer/{id}", answer);
+                if (response.IsSuccessStatusCode)
+                {
+                    return RedirectToAction(nameof(Index));
+                }
+                ModelState.AddModelError(string.Empty, "Error updating answer: " + await response.Content.ReadAsStringAsync());
             }
             return View(answer);
         }
@@ -159,14 +167,17 @@ namespace Web.Controllers
         public async Task<IActionResult> DeleteConfirmed(Guid id, Guid? questionId = null)
         {
             var httpClient = _httpClientService.GetClient();
-            await httpClient.DeleteAsync($"api/answer/{id}");
+            var response = await httpClient.DeleteAsync($"api/answer/{id}");
+            if (!response.IsSuccessStatusCode)
+            {
+                TempData["ErrorMessage"] = "Error deleting answer.";
+            }
 
             // When the delete comes from a question's page, the questionId lets the user return to
-            // that question. Without it the user goes back to the full list. The DeleteAsync
-            // result is not checked, so the redirect happens even if the API refused the delete.
+            // that question. Without it the user goes back to the full list.
             if (questionId != null)
             {
-                TempData["SuccessMessage"] = "Answer deleted successfully!";
+                if (response.IsSuccessStatusCode) TempData["SuccessMessage"] = "Answer deleted successfully!";
                 return RedirectToAction("Details", "Questions", new { id = questionId.Value });
             }
             return RedirectToAction(nameof(Index));
@@ -339,11 +350,6 @@ namespace Web.Controllers
                     {
                         if (!string.IsNullOrWhiteSpace(mcAnswer.OptionText))
                         {
-                            // correctCount counts options marked correct whether or not their POST
-                            // succeeds, so the success message can report more correct options
-                            // than were actually stored.
-                            if (mcAnswer.IsCorrect) correctCount++;
-
                             var answerModel = new Answer
                             {
                                 QuestionId = answer.QuestionId,
@@ -362,6 +368,8 @@ namespace Web.Controllers
                             if (response.IsSuccessStatusCode)
                             {
                                 createdCount++;
+                                // Only stored options count as correct in the success message.
+                                if (mcAnswer.IsCorrect) correctCount++;
                             }
                             else
                             {

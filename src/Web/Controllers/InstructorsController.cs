@@ -226,9 +226,11 @@ namespace Web.Controllers
         {
             var httpClient = _httpClientService.GetClient();
 
-            // The response status is not checked; the redirect to Index happens whether or not the
-            // API deleted anything.
-            await httpClient.DeleteAsync($"api/instructor/{id}");
+            var response = await httpClient.DeleteAsync($"api/instructor/{id}");
+            if (!response.IsSuccessStatusCode)
+            {
+                TempData["ErrorMessage"] = "Error deleting instructor.";
+            }
 
             return RedirectToAction(nameof(Index));
         }
