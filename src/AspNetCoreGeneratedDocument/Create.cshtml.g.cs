@@ -620,6 +620,15 @@ await Html.RenderPartialAsync("_ValidationScriptsPartial");
                 badgeText = 'Inactive';
                 badgeIcon = 'fa-times-circle';
             }
+            // Check if dates are valid
+            else if (startDate && endDate && new Date(startDate) >= new Date(endDate)) {
+                canAttempt = false;
+                statusText = 'CANNOT attempt (end date must be after start date)';
+                badgeClass = 'bg-danger';
+                badgeText = 'Invalid ");
+            WriteLiteral(@"Dates';
+                badgeIcon = 'fa-exclamation-triangle';
+            }
             // Check start date
             else if (startDate && new Date(startDate) > now) {
                 canAttempt = false;
@@ -638,15 +647,6 @@ await Html.RenderPartialAsync("_ValidationScriptsPartial");
                 badgeClass = 'bg-danger';
                 badgeText = 'Expired';
                 badgeIcon = 'fa-exclamation-circle';
-            }
-            // Check if dates are valid
-            else if (startDate && endDate && new Date(startDate) >= new Date(endDate)) {
-                canAttempt = false;
-                statusText = 'CANNOT attempt (end date must be after start date)';
-                badgeClass = 'bg-danger';
-                badgeText = 'Invalid ");
-            WriteLiteral(@"Dates';
-                badgeIcon = 'fa-exclamation-triangle';
             }
             
             // Update UI
@@ -675,8 +675,9 @@ await Html.RenderPartialAsync("_ValidationScriptsPartial");
         function updateTotal() {
             const total = ['ai_mc', 'ai_tf', 'ai_short', 'ai_essay', 'ai_matching']
                 .reduce((sum, id) => sum + (parseInt(document.getElementById(id).value) || 0), 0);
-            document.getElementById('ai_total').textContent = total;
+            document.querySelector('#ai_total strong').textContent = total;
         }
+        ['ai_mc', 'ai_tf', 'ai_short', 'ai_essay', 'ai_matching'].forEach(id => document.getElementById(id).addEventListener('input', updateTotal));
 
         document.getElementById('createWithAIBtn').addEventListener('click', function () {
             const moduleId = document.getElementById('ModuleId').value;

@@ -180,12 +180,12 @@ namespace Web.Controllers
         [HttpGet]
         public async Task<IActionResult> Logout()
         {
-            // Logged with no user or client id; the session is cleared after this call, so it is
-            // the last point where those ids could still be read.
+            // The session is cleared after this call, so it is the last point where the user and
+            // client ids can still be read.
             await _activityLogService.LogAsync(
                 eventType: "UserLoggedOut",
-                userId: null,
-                clientInformationId: null,
+                userId: Guid.TryParse(HttpContext.Session.GetString("UserId"), out var userId) ? userId : null,
+                clientInformationId: Guid.TryParse(HttpContext.Session.GetString("ClientInformationId"), out var clientId) ? clientId : null,
                 entityType: null,
                 additionalData: null,
                 description: $"User logged out");
