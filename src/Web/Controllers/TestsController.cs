@@ -68,28 +68,25 @@ namespace Web.Controllers
         [AuthorizeRoles("Admin", "Instructor")]
         public async Task<IActionResult> Create(Test test)
         {
-            if (!ModelState.IsValid)
+            if (ModelState.IsValid)
             {
-                await LoadSelectListsAsync();
-                return View(test);
+                test.Id = Guid.NewGuid();
+                test.CreatedAt = DateTime.UtcNow;
+                test.UpdatedAt = DateTime.UtcNow;
+
+                var httpClient = _httpClientService.GetClient();
+                var response = await httpClient.PostAsJsonAsync("api/test", test);
+
+                if (response.IsSuccessStatusCode)
+                {
+                    var createdTest = await response.Content.ReadFromJsonAsync<Test>();
+                    TempData["SuccessMessage"] = "Test created successfully!";
+                    return RedirectToAction(nameof(Details), new { id = createdTest?.Id });
+                }
+
+                var error = await response.Content.ReadAsStringAsync();
+                ModelState.AddModelError(string.Empty, "Error creating test: " + error);
             }
-
-            test.Id = Guid.NewGuid();
-            test.CreatedAt = DateTime.UtcNow;
-            test.UpdatedAt = DateTime.UtcNow;
-
-            var httpClient = _httpClientService.GetClient();
-            var response = await httpClient.PostAsJsonAsync("api/test", test);
-
-            if (response.IsSuccessStatusCode)
-            {
-                var createdTest = await response.Content.ReadFromJsonAsync<Test>();
-                TempData["SuccessMessage"] = "Test created successfully!";
-                return RedirectToAction(nameof(Details), new { id = createdTest?.Id });
-            }
-
-            var error = await response.Content.ReadAsStringAsync();
-            ModelState.AddModelError(string.Empty, "Error creating test: " + error);
 
             await LoadSelectListsAsync();
             return View(test);
