@@ -19,7 +19,7 @@ namespace AspNetCoreGeneratedDocument
 
     internal sealed partial class Views_Courses_Edit : global::Microsoft.AspNetCore.Mvc.Razor.RazorPage<Course>
     {
-        private sealed partial class pp
+        private sealed partial class EmptyBodies
         {
             /// <summary>
             /// Each EmptyBody method has no statements, so the returned task is already complete
@@ -205,7 +205,7 @@ namespace AspNetCoreGeneratedDocument
         }
         
         #line hidden
-        private sealed partial class pq
+        private sealed partial class RenderScope
         {
             /// <summary>
             /// Every Write method below goes through this field. It must be set before any of them
@@ -232,7 +232,7 @@ namespace AspNetCoreGeneratedDocument
             /// Leaves all four fields null, so the caller must assign page, and whatever else it
             /// reads, before using the instance.
             /// </summary>
-            public pq()
+            public RenderScope()
             {
             }
             /// <summary>

@@ -85,17 +85,17 @@ namespace AspNetCoreGeneratedDocument
         private OptionTagHelper __Microsoft_AspNetCore_Mvc_TagHelpers_OptionTagHelper;
         private ValidationMessageTagHelper __Microsoft_AspNetCore_Mvc_TagHelpers_ValidationMessageTagHelper;
         private AnchorTagHelper __Microsoft_AspNetCore_Mvc_TagHelpers_AnchorTagHelper;
-        private pp __pp;
-        private pq __pq;
+        private EmptyBodies __emptyBodies;
+        private RenderScope __scope;
         private int __uniqueId;
 
         public async override global::System.Threading.Tasks.Task ExecuteAsync()
         {
             ViewData["Title"] = "Edit Course";
-            // pp holds the empty bodies of the body-less tags; pq the captions, with the lists that
-            // CoursesController.Edit puts in ViewBag.
-            __pp = new pp();
-            __pq = new pq
+            // EmptyBodies holds the empty bodies of the body-less tags; RenderScope the captions, with
+            // the lists that CoursesController.Edit puts in ViewBag.
+            __emptyBodies = new EmptyBodies();
+            __scope = new RenderScope
             {
                 page = this,
                 instructors = (List<Instructor>)ViewBag.Instructors,
@@ -103,7 +103,7 @@ namespace AspNetCoreGeneratedDocument
                 profiles = (Dictionary<Guid, UserProfile>)ViewBag.Profiles
             };
             WriteLiteral("\n");
-            __tagHelperExecutionContext = __tagHelperScopeManager.Begin("partial", TagMode.SelfClosing, NextId(), __pp.EmptyBody01);
+            __tagHelperExecutionContext = __tagHelperScopeManager.Begin("partial", TagMode.SelfClosing, NextId(), __emptyBodies.EmptyBody01);
             __Microsoft_AspNetCore_Mvc_TagHelpers_PartialTagHelper = CreateTagHelper<PartialTagHelper>();
             __tagHelperExecutionContext.Add(__Microsoft_AspNetCore_Mvc_TagHelpers_PartialTagHelper);
             __Microsoft_AspNetCore_Mvc_TagHelpers_PartialTagHelper.Name = (string)__tagHelperAttribute_33.Value;
@@ -127,7 +127,7 @@ namespace AspNetCoreGeneratedDocument
         private async Task RenderFormContentAsync()
         {
             WriteLiteral("\n            ");
-            __tagHelperExecutionContext = __tagHelperScopeManager.Begin("div", TagMode.StartTagAndEndTag, NextId(), __pp.EmptyBody02);
+            __tagHelperExecutionContext = __tagHelperScopeManager.Begin("div", TagMode.StartTagAndEndTag, NextId(), __emptyBodies.EmptyBody02);
             __Microsoft_AspNetCore_Mvc_TagHelpers_ValidationSummaryTagHelper = CreateTagHelper<ValidationSummaryTagHelper>();
             __tagHelperExecutionContext.Add(__Microsoft_AspNetCore_Mvc_TagHelpers_ValidationSummaryTagHelper);
             __Microsoft_AspNetCore_Mvc_TagHelpers_ValidationSummaryTagHelper.ValidationSummary = ValidationSummary.ModelOnly;
@@ -135,72 +135,72 @@ namespace AspNetCoreGeneratedDocument
             __tagHelperExecutionContext.AddHtmlAttribute(__tagHelperAttribute_1);
             await RunTagHelperAsync();
             WriteLiteral("\n            ");
-            await HiddenAsync(m => m.Id, __pp.EmptyBody03);
-            await HiddenAsync(m => m.ClientInformationId, __pp.EmptyBody04);
-            await HiddenAsync(m => m.CreatedAt, __pp.EmptyBody05);
-            await HiddenAsync(m => m.CurrentEnrollments, __pp.EmptyBody06);
-            await HiddenAsync(m => m.AutoEnrollmentApproval, __pp.EmptyBody07);
+            await HiddenAsync(m => m.Id, __emptyBodies.EmptyBody03);
+            await HiddenAsync(m => m.ClientInformationId, __emptyBodies.EmptyBody04);
+            await HiddenAsync(m => m.CreatedAt, __emptyBodies.EmptyBody05);
+            await HiddenAsync(m => m.CurrentEnrollments, __emptyBodies.EmptyBody06);
+            await HiddenAsync(m => m.AutoEnrollmentApproval, __emptyBodies.EmptyBody07);
             WriteLiteral("\n            <div class=\"row\">");
 
-            await FieldAsync("col-md-6", m => m.Title, __pq.WriteCourseTitleLabel, () => InputAsync(m => m.Title, __pp.EmptyBody08, null), __pp.EmptyBody09);
-            await FieldAsync("col-md-6", m => m.ShortDescription, __pq.WriteShortDescriptionLabel, () => TextAreaAsync(m => m.ShortDescription, __pp.EmptyBody10, __tagHelperAttribute_7), __pp.EmptyBody11);
-            await FieldAsync("col-md-6", m => m.Subtitle, __pq.WriteSubtitleLabel, () => InputAsync(m => m.Subtitle, __pp.EmptyBody12, null), __pp.EmptyBody13);
-            await FieldAsync("col-md-6", m => m.Description, __pq.WriteFullDescriptionLabel, () => TextAreaAsync(m => m.Description, __pp.EmptyBody14, __tagHelperAttribute_8), __pp.EmptyBody15);
-            await FieldAsync("col-md-6", m => m.InstructorId, __pq.WriteInstructorLabel, () => SelectAsync(m => m.InstructorId, async() => {
-                await OptionAsync(__pq.WriteSelectInstructorOption, __tagHelperAttribute_5);
+            await FieldAsync("col-md-6", m => m.Title, __scope.WriteCourseTitleLabel, () => InputAsync(m => m.Title, __emptyBodies.EmptyBody08, null), __emptyBodies.EmptyBody09);
+            await FieldAsync("col-md-6", m => m.ShortDescription, __scope.WriteShortDescriptionLabel, () => TextAreaAsync(m => m.ShortDescription, __emptyBodies.EmptyBody10, __tagHelperAttribute_7), __emptyBodies.EmptyBody11);
+            await FieldAsync("col-md-6", m => m.Subtitle, __scope.WriteSubtitleLabel, () => InputAsync(m => m.Subtitle, __emptyBodies.EmptyBody12, null), __emptyBodies.EmptyBody13);
+            await FieldAsync("col-md-6", m => m.Description, __scope.WriteFullDescriptionLabel, () => TextAreaAsync(m => m.Description, __emptyBodies.EmptyBody14, __tagHelperAttribute_8), __emptyBodies.EmptyBody15);
+            await FieldAsync("col-md-6", m => m.InstructorId, __scope.WriteInstructorLabel, () => SelectAsync(m => m.InstructorId, async() => {
+                await OptionAsync(__scope.WriteSelectInstructorOption, __tagHelperAttribute_5);
                 await InstructorOptionsAsync();
-            }), __pp.EmptyBody16);
-            await FieldAsync("col-md-6", m => m.ProgramDesignerId, __pq.WriteProgramDesignerLabel, () => SelectAsync(m => m.ProgramDesignerId, async() => {
-                await OptionAsync(__pq.WriteSelectProgramDesignerOption, __tagHelperAttribute_5);
+            }), __emptyBodies.EmptyBody16);
+            await FieldAsync("col-md-6", m => m.ProgramDesignerId, __scope.WriteProgramDesignerLabel, () => SelectAsync(m => m.ProgramDesignerId, async() => {
+                await OptionAsync(__scope.WriteSelectProgramDesignerOption, __tagHelperAttribute_5);
                 await InstructorOptionsAsync();
-            }), __pp.EmptyBody17);
-            await FieldAsync("col-md-4", m => m.Level, __pq.WriteLevelLabel, () => SelectAsync(m => m.Level, async() => {
-                await OptionAsync(__pq.WriteSelectLevelOption, __tagHelperAttribute_5);
-                await OptionAsync(__pq.WriteBeginnerOption, __tagHelperAttribute_21);
-                await OptionAsync(__pq.WriteIntermediateOption, __tagHelperAttribute_22);
-                await OptionAsync(__pq.WriteAdvancedOption, __tagHelperAttribute_23);
-                await OptionAsync(__pq.WriteAllLevelsOption, __tagHelperAttribute_24);
-            }), __pp.EmptyBody18);
-            await FieldAsync("col-md-4", m => m.Language, __pq.WriteLanguageLabel, () => InputAsync(m => m.Language, __pp.EmptyBody19, null), __pp.EmptyBody20);
-            await FieldAsync("col-md-4", m => m.Category, __pq.WriteCategoryLabel, () => SelectAsync(m => m.Category, async() => {
-                await OptionAsync(__pq.WriteSelectCategoryOption, __tagHelperAttribute_5);
+            }), __emptyBodies.EmptyBody17);
+            await FieldAsync("col-md-4", m => m.Level, __scope.WriteLevelLabel, () => SelectAsync(m => m.Level, async() => {
+                await OptionAsync(__scope.WriteSelectLevelOption, __tagHelperAttribute_5);
+                await OptionAsync(__scope.WriteBeginnerOption, __tagHelperAttribute_21);
+                await OptionAsync(__scope.WriteIntermediateOption, __tagHelperAttribute_22);
+                await OptionAsync(__scope.WriteAdvancedOption, __tagHelperAttribute_23);
+                await OptionAsync(__scope.WriteAllLevelsOption, __tagHelperAttribute_24);
+            }), __emptyBodies.EmptyBody18);
+            await FieldAsync("col-md-4", m => m.Language, __scope.WriteLanguageLabel, () => InputAsync(m => m.Language, __emptyBodies.EmptyBody19, null), __emptyBodies.EmptyBody20);
+            await FieldAsync("col-md-4", m => m.Category, __scope.WriteCategoryLabel, () => SelectAsync(m => m.Category, async() => {
+                await OptionAsync(__scope.WriteSelectCategoryOption, __tagHelperAttribute_5);
                 foreach (var category in __categories)
                 {
                     await ValueOptionAsync(category, category);
                 }
-            }), __pp.EmptyBody21);
-            await FieldAsync("col-md-4", m => m.EnrollmentType, __pq.WriteEnrollmentTypeLabel, () => SelectAsync(m => m.EnrollmentType, async() => {
-                await OptionAsync(__pq.WriteOpenEnrollmentOption, __tagHelperAttribute_25);
-                await OptionAsync(__pq.WriteApprovalRequiredOption, __tagHelperAttribute_26);
-                await OptionAsync(__pq.WriteInvitationOnlyOption, __tagHelperAttribute_27);
-            }), __pp.EmptyBody22);
-            await FieldAsync("col-md-4", m => m.MaxStudents, __pq.WriteMaxStudentsLabel, () => InputAsync(m => m.MaxStudents, __pp.EmptyBody23, __tagHelperAttribute_10, __tagHelperAttribute_11), __pp.EmptyBody24);
-            await FieldAsync("col-md-4", m => m.EstimatedDurationHours, __pq.WriteEstimatedDurationLabel, () => InputAsync(m => m.EstimatedDurationHours, __pp.EmptyBody25, __tagHelperAttribute_10, __tagHelperAttribute_12), __pp.EmptyBody26);
-            await FieldAsync("col-md-4", m => m.EffortPerWeekHours, __pq.WriteEffortPerWeekLabel, () => InputAsync(m => m.EffortPerWeekHours, __pp.EmptyBody27, __tagHelperAttribute_10, __tagHelperAttribute_12), __pp.EmptyBody28);
-            await FieldAsync("col-md-4", m => m.StartDate, __pq.WriteStartDateLabel, () => InputAsync(m => m.StartDate, __pp.EmptyBody29, __tagHelperAttribute_13), __pp.EmptyBody30);
-            await FieldAsync("col-md-4", m => m.EndDate, __pq.WriteEndDateLabel, () => InputAsync(m => m.EndDate, __pp.EmptyBody31, __tagHelperAttribute_13), __pp.EmptyBody32);
-            await FieldAsync("col-md-4", m => m.EnrollmentDeadline, __pq.WriteEnrollmentDeadlineLabel, () => InputAsync(m => m.EnrollmentDeadline, __pp.EmptyBody33, __tagHelperAttribute_13), __pp.EmptyBody34);
-            await FieldAsync("col-md-6", m => m.Prerequisites, __pq.WritePrerequisitesLabel, () => TextAreaAsync(m => m.Prerequisites, __pp.EmptyBody35, __tagHelperAttribute_9), __pp.EmptyBody36);
-            await FieldAsync("col-md-6", m => m.RequiredSkills, __pq.WriteRequiredSkillsLabel, () => TextAreaAsync(m => m.RequiredSkills, __pp.EmptyBody37, __tagHelperAttribute_9), __pp.EmptyBody38);
-            await FieldAsync("col-md-6", m => m.ThumbnailUrl, __pq.WriteThumbnailUrlLabel, () => InputAsync(m => m.ThumbnailUrl, __pp.EmptyBody39, __tagHelperAttribute_14, __tagHelperAttribute_15), __pp.EmptyBody40);
-            await FieldAsync("col-md-6", m => m.PromoVideoUrl, __pq.WritePromoVideoUrlLabel, () => InputAsync(m => m.PromoVideoUrl, __pp.EmptyBody41, __tagHelperAttribute_14, __tagHelperAttribute_15), __pp.EmptyBody42);
-            await FieldAsync("col-md-4", m => m.LearningOutcomes, __pq.WriteLearningOutcomesLabel, () => TextAreaAsync(m => m.LearningOutcomes, __pp.EmptyBody43, __tagHelperAttribute_9), __pp.EmptyBody44);
-            await FieldAsync("col-md-4", m => m.TargetAudience, __pq.WriteTargetAudienceLabel, () => TextAreaAsync(m => m.TargetAudience, __pp.EmptyBody45, __tagHelperAttribute_9), __pp.EmptyBody46);
-            await FieldAsync("col-md-4", m => m.Requirements, __pq.WriteCourseRequirementsLabel, () => TextAreaAsync(m => m.Requirements, __pp.EmptyBody47, __tagHelperAttribute_9), __pp.EmptyBody48);
-            await CheckBoxAsync(m => m.OfferCertificate, __pq.WriteOfferCertificateLabel, __pp.EmptyBody49, __pp.EmptyBody50);
-            await FieldAsync("col-md-6", m => m.CertificateTemplateUrl, __pq.WriteCertificateTemplateUrlLabel, () => InputAsync(m => m.CertificateTemplateUrl, __pp.EmptyBody51, __tagHelperAttribute_14, __tagHelperAttribute_15), __pp.EmptyBody52);
-            await FieldAsync("col-md-6", m => m.Status, __pq.WriteStatusLabel, () => SelectAsync(m => m.Status, async() => {
-                await OptionAsync(__pq.WriteDraftOption, __tagHelperAttribute_28);
-                await OptionAsync(__pq.WriteUnderReviewOption, __tagHelperAttribute_29);
-                await OptionAsync(__pq.WritePublishedOption, __tagHelperAttribute_30);
-                await OptionAsync(__pq.WriteArchivedOption, __tagHelperAttribute_31);
-            }), __pp.EmptyBody53);
-            await CheckBoxAsync(m => m.IsFeatured, __pq.WriteFeaturedCourseLabel, __pp.EmptyBody54, __pp.EmptyBody55);
-            await CheckBoxAsync(m => m.IsPublic, __pq.WritePublicCourseLabel, __pp.EmptyBody56, __pp.EmptyBody57);
-            await CheckBoxAsync(m => m.IsActive, __pq.WriteActiveLabel, __pp.EmptyBody58, __pp.EmptyBody59);
+            }), __emptyBodies.EmptyBody21);
+            await FieldAsync("col-md-4", m => m.EnrollmentType, __scope.WriteEnrollmentTypeLabel, () => SelectAsync(m => m.EnrollmentType, async() => {
+                await OptionAsync(__scope.WriteOpenEnrollmentOption, __tagHelperAttribute_25);
+                await OptionAsync(__scope.WriteApprovalRequiredOption, __tagHelperAttribute_26);
+                await OptionAsync(__scope.WriteInvitationOnlyOption, __tagHelperAttribute_27);
+            }), __emptyBodies.EmptyBody22);
+            await FieldAsync("col-md-4", m => m.MaxStudents, __scope.WriteMaxStudentsLabel, () => InputAsync(m => m.MaxStudents, __emptyBodies.EmptyBody23, __tagHelperAttribute_10, __tagHelperAttribute_11), __emptyBodies.EmptyBody24);
+            await FieldAsync("col-md-4", m => m.EstimatedDurationHours, __scope.WriteEstimatedDurationLabel, () => InputAsync(m => m.EstimatedDurationHours, __emptyBodies.EmptyBody25, __tagHelperAttribute_10, __tagHelperAttribute_12), __emptyBodies.EmptyBody26);
+            await FieldAsync("col-md-4", m => m.EffortPerWeekHours, __scope.WriteEffortPerWeekLabel, () => InputAsync(m => m.EffortPerWeekHours, __emptyBodies.EmptyBody27, __tagHelperAttribute_10, __tagHelperAttribute_12), __emptyBodies.EmptyBody28);
+            await FieldAsync("col-md-4", m => m.StartDate, __scope.WriteStartDateLabel, () => InputAsync(m => m.StartDate, __emptyBodies.EmptyBody29, __tagHelperAttribute_13), __emptyBodies.EmptyBody30);
+            await FieldAsync("col-md-4", m => m.EndDate, __scope.WriteEndDateLabel, () => InputAsync(m => m.EndDate, __emptyBodies.EmptyBody31, __tagHelperAttribute_13), __emptyBodies.EmptyBody32);
+            await FieldAsync("col-md-4", m => m.EnrollmentDeadline, __scope.WriteEnrollmentDeadlineLabel, () => InputAsync(m => m.EnrollmentDeadline, __emptyBodies.EmptyBody33, __tagHelperAttribute_13), __emptyBodies.EmptyBody34);
+            await FieldAsync("col-md-6", m => m.Prerequisites, __scope.WritePrerequisitesLabel, () => TextAreaAsync(m => m.Prerequisites, __emptyBodies.EmptyBody35, __tagHelperAttribute_9), __emptyBodies.EmptyBody36);
+            await FieldAsync("col-md-6", m => m.RequiredSkills, __scope.WriteRequiredSkillsLabel, () => TextAreaAsync(m => m.RequiredSkills, __emptyBodies.EmptyBody37, __tagHelperAttribute_9), __emptyBodies.EmptyBody38);
+            await FieldAsync("col-md-6", m => m.ThumbnailUrl, __scope.WriteThumbnailUrlLabel, () => InputAsync(m => m.ThumbnailUrl, __emptyBodies.EmptyBody39, __tagHelperAttribute_14, __tagHelperAttribute_15), __emptyBodies.EmptyBody40);
+            await FieldAsync("col-md-6", m => m.PromoVideoUrl, __scope.WritePromoVideoUrlLabel, () => InputAsync(m => m.PromoVideoUrl, __emptyBodies.EmptyBody41, __tagHelperAttribute_14, __tagHelperAttribute_15), __emptyBodies.EmptyBody42);
+            await FieldAsync("col-md-4", m => m.LearningOutcomes, __scope.WriteLearningOutcomesLabel, () => TextAreaAsync(m => m.LearningOutcomes, __emptyBodies.EmptyBody43, __tagHelperAttribute_9), __emptyBodies.EmptyBody44);
+            await FieldAsync("col-md-4", m => m.TargetAudience, __scope.WriteTargetAudienceLabel, () => TextAreaAsync(m => m.TargetAudience, __emptyBodies.EmptyBody45, __tagHelperAttribute_9), __emptyBodies.EmptyBody46);
+            await FieldAsync("col-md-4", m => m.Requirements, __scope.WriteCourseRequirementsLabel, () => TextAreaAsync(m => m.Requirements, __emptyBodies.EmptyBody47, __tagHelperAttribute_9), __emptyBodies.EmptyBody48);
+            await CheckBoxAsync(m => m.OfferCertificate, __scope.WriteOfferCertificateLabel, __emptyBodies.EmptyBody49, __emptyBodies.EmptyBody50);
+            await FieldAsync("col-md-6", m => m.CertificateTemplateUrl, __scope.WriteCertificateTemplateUrlLabel, () => InputAsync(m => m.CertificateTemplateUrl, __emptyBodies.EmptyBody51, __tagHelperAttribute_14, __tagHelperAttribute_15), __emptyBodies.EmptyBody52);
+            await FieldAsync("col-md-6", m => m.Status, __scope.WriteStatusLabel, () => SelectAsync(m => m.Status, async() => {
+                await OptionAsync(__scope.WriteDraftOption, __tagHelperAttribute_28);
+                await OptionAsync(__scope.WriteUnderReviewOption, __tagHelperAttribute_29);
+                await OptionAsync(__scope.WritePublishedOption, __tagHelperAttribute_30);
+                await OptionAsync(__scope.WriteArchivedOption, __tagHelperAttribute_31);
+            }), __emptyBodies.EmptyBody53);
+            await CheckBoxAsync(m => m.IsFeatured, __scope.WriteFeaturedCourseLabel, __emptyBodies.EmptyBody54, __emptyBodies.EmptyBody55);
+            await CheckBoxAsync(m => m.IsPublic, __scope.WritePublicCourseLabel, __emptyBodies.EmptyBody56, __emptyBodies.EmptyBody57);
+            await CheckBoxAsync(m => m.IsActive, __scope.WriteActiveLabel, __emptyBodies.EmptyBody58, __emptyBodies.EmptyBody59);
             WriteLiteral("\n            </div>\n            <div class=\"d-flex justify-content-between\">\n                <div>\n                    ");
 
-            __tagHelperExecutionContext = __tagHelperScopeManager.Begin("a", TagMode.StartTagAndEndTag, NextId(), __pq.WriteCancelLinkContent);
+            __tagHelperExecutionContext = __tagHelperScopeManager.Begin("a", TagMode.StartTagAndEndTag, NextId(), __scope.WriteCancelLinkContent);
             __Microsoft_AspNetCore_Mvc_TagHelpers_AnchorTagHelper = CreateTagHelper<AnchorTagHelper>();
             __tagHelperExecutionContext.Add(__Microsoft_AspNetCore_Mvc_TagHelpers_AnchorTagHelper);
             __Microsoft_AspNetCore_Mvc_TagHelpers_AnchorTagHelper.Action = (string)__tagHelperAttribute_19.Value;
@@ -208,7 +208,7 @@ namespace AspNetCoreGeneratedDocument
             __tagHelperExecutionContext.AddHtmlAttribute(__tagHelperAttribute_20);
             await RunTagHelperAsync();
             WriteLiteral("\n                    ");
-            __tagHelperExecutionContext = __tagHelperScopeManager.Begin("a", TagMode.StartTagAndEndTag, NextId(), __pq.WriteViewDetailsLinkContent);
+            __tagHelperExecutionContext = __tagHelperScopeManager.Begin("a", TagMode.StartTagAndEndTag, NextId(), __scope.WriteViewDetailsLinkContent);
             __Microsoft_AspNetCore_Mvc_TagHelpers_AnchorTagHelper = CreateTagHelper<AnchorTagHelper>();
             __tagHelperExecutionContext.Add(__Microsoft_AspNetCore_Mvc_TagHelpers_AnchorTagHelper);
             __Microsoft_AspNetCore_Mvc_TagHelpers_AnchorTagHelper.Action = (string)__tagHelperAttribute_34.Value;
@@ -387,10 +387,10 @@ namespace AspNetCoreGeneratedDocument
         /// </summary>
         private async Task InstructorOptionsAsync()
         {
-            foreach (var instructor in __pq.instructors)
+            foreach (var instructor in __scope.instructors)
             {
-                var name = __pq.profiles.TryGetValue(instructor.UserId, out var profile) ? $"{profile.FirstName} {profile.LastName}"
-                    : __pq.users.TryGetValue(instructor.UserId, out var user) ? user.UserName : instructor.Id.ToString();
+                var name = __scope.profiles.TryGetValue(instructor.UserId, out var profile) ? $"{profile.FirstName} {profile.LastName}"
+                    : __scope.users.TryGetValue(instructor.UserId, out var user) ? user.UserName : instructor.Id.ToString();
                 await ValueOptionAsync(instructor.Id.ToString(), name);
             }
         }

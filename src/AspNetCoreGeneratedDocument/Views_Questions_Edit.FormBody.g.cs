@@ -51,20 +51,20 @@ namespace AspNetCoreGeneratedDocument
                 // Each content delegate is created on first use and kept in its field by ??=.
                 // Later renders through this scope reuse it instead of allocating a new one.
                 await LabelAsync("552a7c63ca2fdbf6ca0b42e8b62bde17c0aaea1224a0da3b1055246371904f2628557",
-                    TestIdLabelContent ??= new Func<Task>(RenderTestIdLabelContentAsync), m => m.TestId, __tagHelperAttribute_5);
+                    TestIdLabelContent ??= RenderTestIdLabelContentAsync, m => m.TestId, __tagHelperAttribute_5);
 
                 Page.WriteLiteral("\n             ");
                 // The select's child content is the options delegate. RunTagHelperAsync renders it
                 // only when the select helper has not already set its own content.
                 await SelectAsync("552a7c63ca2fdbf6ca0b42e8b62bde17c0aaea1224a0da3b1055246371904f2630347",
-                    TestIdOptionsContent ??= new Func<Task>(RenderTestIdOptionsAsync), m => m.TestId, true);
+                    TestIdOptionsContent ??= RenderTestIdOptionsAsync, m => m.TestId, true);
 
                 Page.WriteLiteral("\n         ");
                 await ValidationMessageAsync("552a7c63ca2fdbf6ca0b42e8b62bde17c0aaea1224a0da3b1055246371904f2636947", m => m.TestId);
 
                 Page.WriteLiteral("\n   <small class=\"text-muted\">Select the test this question belongs to</small>\n             </div>\n\n       <div class=\"mb-3\">\n   ");
                 await LabelAsync("552a7c63ca2fdbf6ca0b42e8b62bde17c0aaea1224a0da3b1055246371904f2638779",
-                    QuestionTextLabelContent ??= new Func<Task>(RenderQuestionTextLabelContentAsync), m => m.QuestionText, __tagHelperAttribute_5);
+                    QuestionTextLabelContent ??= RenderQuestionTextLabelContentAsync, m => m.QuestionText, __tagHelperAttribute_5);
 
                 Page.WriteLiteral("\n      ");
                 BeginTextArea("552a7c63ca2fdbf6ca0b42e8b62bde17c0aaea1224a0da3b1055246371904f2640571", m => m.QuestionText);
@@ -78,18 +78,18 @@ namespace AspNetCoreGeneratedDocument
 
                 Page.WriteLiteral("\n          <small class=\"text-muted\">The main question text that students will see</small>\n          </div>\n\n        <div class=\"row\">\n    <div class=\"col-md-4 mb-3\">\n             ");
                 await LabelAsync("552a7c63ca2fdbf6ca0b42e8b62bde17c0aaea1224a0da3b1055246371904f2644527",
-                    QuestionTypeLabelContent ??= new Func<Task>(RenderQuestionTypeLabelContentAsync), m => m.QuestionType, __tagHelperAttribute_5);
+                    QuestionTypeLabelContent ??= RenderQuestionTypeLabelContentAsync, m => m.QuestionType, __tagHelperAttribute_5);
 
                 Page.WriteLiteral("\n      ");
                 await SelectAsync("552a7c63ca2fdbf6ca0b42e8b62bde17c0aaea1224a0da3b1055246371904f2646318",
-                    QuestionTypeOptionsContent ??= new Func<Task>(RenderQuestionTypeOptionsAsync), m => m.QuestionType, true);
+                    QuestionTypeOptionsContent ??= RenderQuestionTypeOptionsAsync, m => m.QuestionType, true);
 
                 Page.WriteLiteral("\n        ");
                 await ValidationMessageAsync("552a7c63ca2fdbf6ca0b42e8b62bde17c0aaea1224a0da3b1055246371904f2658823", m => m.QuestionType);
 
                 Page.WriteLiteral("\n          </div>\n\n         <div class=\"col-md-4 mb-3\">\n            ");
                 await LabelAsync("552a7c63ca2fdbf6ca0b42e8b62bde17c0aaea1224a0da3b1055246371904f2660599",
-                    MarksLabelContent ??= new Func<Task>(RenderMarksLabelContentAsync), m => m.Marks, __tagHelperAttribute_5);
+                    MarksLabelContent ??= RenderMarksLabelContentAsync, m => m.Marks, __tagHelperAttribute_5);
 
                 Page.WriteLiteral("\n  ");
                 BeginInput("552a7c63ca2fdbf6ca0b42e8b62bde17c0aaea1224a0da3b1055246371904f2662363");
@@ -105,20 +105,20 @@ namespace AspNetCoreGeneratedDocument
 
                 Page.WriteLiteral("\n   <small class=\"text-muted\">Points for correct answer</small>\n    </div>\n\n           <div class=\"col-md-4 mb-3\">\n            ");
                 await LabelAsync("552a7c63ca2fdbf6ca0b42e8b62bde17c0aaea1224a0da3b1055246371904f2666443",
-                    DifficultyLevelLabelContent ??= new Func<Task>(RenderDifficultyLevelLabelContentAsync), m => m.DifficultyLevel, __tagHelperAttribute_5);
+                    DifficultyLevelLabelContent ??= RenderDifficultyLevelLabelContentAsync, m => m.DifficultyLevel, __tagHelperAttribute_5);
 
                 Page.WriteLiteral("\n  ");
                 // DifficultyLevel is the only select passed required = false, so it gets no
                 // required attribute and the browser lets it stay empty.
                 await SelectAsync("552a7c63ca2fdbf6ca0b42e8b62bde17c0aaea1224a0da3b1055246371904f2668185",
-                    DifficultyLevelOptionsContent ??= new Func<Task>(RenderDifficultyLevelOptionsAsync), m => m.DifficultyLevel, false);
+                    DifficultyLevelOptionsContent ??= RenderDifficultyLevelOptionsAsync, m => m.DifficultyLevel, false);
 
                 Page.WriteLiteral("\n  ");
                 await ValidationMessageAsync("552a7c63ca2fdbf6ca0b42e8b62bde17c0aaea1224a0da3b1055246371904f2675124", m => m.DifficultyLevel);
 
                 Page.WriteLiteral("\n  </div>\n     </div>\n\n      <div class=\"mb-3\">\n            ");
                 await LabelAsync("552a7c63ca2fdbf6ca0b42e8b62bde17c0aaea1224a0da3b1055246371904f2676896",
-                    SequenceOrderLabelContent ??= new Func<Task>(RenderSequenceOrderLabelContentAsync), m => m.SequenceOrder, __tagHelperAttribute_5);
+                    SequenceOrderLabelContent ??= RenderSequenceOrderLabelContentAsync, m => m.SequenceOrder, __tagHelperAttribute_5);
 
                 Page.WriteLiteral("\n         ");
                 // SequenceOrder has no AddRequired. The hint text treats 0 as auto-order, so an
@@ -140,11 +140,11 @@ namespace AspNetCoreGeneratedDocument
 
                 Page.WriteLiteral("\n ");
                 await LabelAsync("552a7c63ca2fdbf6ca0b42e8b62bde17c0aaea1224a0da3b1055246371904f2684325",
-                    IsActiveLabelContent ??= new Func<Task>(RenderIsActiveLabelContentAsync), m => m.IsActive, __tagHelperAttribute_26);
+                    IsActiveLabelContent ??= RenderIsActiveLabelContentAsync, m => m.IsActive, __tagHelperAttribute_26);
 
                 Page.WriteLiteral("\n       <small class=\"d-block text-muted\">Question is visible and will be included in the test</small>\n       </div>\n           </div>\n\n   <!-- Content Tab -->\n           <div class=\"tab-pane fade\" id=\"content\" role=\"tabpanel\">\n   <h5 class=\"border-bottom pb-2 mb-3\">Additional Content</h5>\n\n            <div class=\"mb-3\">\n ");
                 await LabelAsync("552a7c63ca2fdbf6ca0b42e8b62bde17c0aaea1224a0da3b1055246371904f2686386",
-                    ImageUrlLabelContent ??= new Func<Task>(RenderImageUrlLabelContentAsync), m => m.ImageUrl, __tagHelperAttribute_5);
+                    ImageUrlLabelContent ??= RenderImageUrlLabelContentAsync, m => m.ImageUrl, __tagHelperAttribute_5);
 
                 Page.WriteLiteral("\n    ");
                 BeginInput("552a7c63ca2fdbf6ca0b42e8b62bde17c0aaea1224a0da3b1055246371904f2688122");
@@ -159,7 +159,7 @@ namespace AspNetCoreGeneratedDocument
 
                 Page.WriteLiteral("\n              <small class=\"text-muted\">Optional image to display with the question (max 500 characters)</small>\n       </div>\n\n   <div class=\"mb-3\">\n     ");
                 await LabelAsync("552a7c63ca2fdbf6ca0b42e8b62bde17c0aaea1224a0da3b1055246371904f2691915",
-                    CodeSnippetLabelContent ??= new Func<Task>(RenderCodeSnippetLabelContentAsync), m => m.CodeSnippet, __tagHelperAttribute_5);
+                    CodeSnippetLabelContent ??= RenderCodeSnippetLabelContentAsync, m => m.CodeSnippet, __tagHelperAttribute_5);
 
                 Page.WriteLiteral("\n     ");
                 BeginTextArea("552a7c63ca2fdbf6ca0b42e8b62bde17c0aaea1224a0da3b1055246371904f2693656", m => m.CodeSnippet);
@@ -173,7 +173,7 @@ namespace AspNetCoreGeneratedDocument
 
                 Page.WriteLiteral("\n <small class=\"text-muted\">Code snippet to display with the question (will be formatted as code)</small>\n    </div>\n\n        <div class=\"alert alert-info\">\n         <i class=\"fas fa-info-circle me-2\"></i>\n        <strong>Tip:</strong> Use the code snippet field for programming questions or to display formatted code examples.\n </div>\n    </div>\n\n        <!-- Settings Tab -->\n  <div class=\"tab-pane fade\" id=\"settings\" role=\"tabpanel\">\n <h5 class=\"border-bottom pb-2 mb-3\">Question Settings</h5>\n\n     <div class=\"mb-3\">\n  ");
                 await LabelAsync("552a7c63ca2fdbf6ca0b42e8b62bde17c0aaea1224a0da3b1055246371904f2697732",
-                    TimeLimitLabelContent ??= new Func<Task>(RenderTimeLimitLabelContentAsync), m => m.TimeLimitSeconds, __tagHelperAttribute_5);
+                    TimeLimitLabelContent ??= RenderTimeLimitLabelContentAsync, m => m.TimeLimitSeconds, __tagHelperAttribute_5);
 
                 Page.WriteLiteral("\n   ");
                 // TimeLimitSeconds is not required, because a blank value means no limit.
@@ -192,21 +192,21 @@ namespace AspNetCoreGeneratedDocument
 
                 Page.WriteLiteral("\n      ");
                 await LabelAsync("552a7c63ca2fdbf6ca0b42e8b62bde17c0aaea1224a0da3b1055246371904f26105220",
-                    IsMandatoryLabelContent ??= new Func<Task>(RenderIsMandatoryLabelContentAsync), m => m.IsMandatory, __tagHelperAttribute_26);
+                    IsMandatoryLabelContent ??= RenderIsMandatoryLabelContentAsync, m => m.IsMandatory, __tagHelperAttribute_26);
 
                 Page.WriteLiteral("\n   <small class=\"d-block text-muted\">Student must answer this question</small>\n         </div>\n        </div>\n\n        <div class=\"col-md-6\">\n   <div class=\"form-check form-switch mb-3\">\n   ");
                 await CheckBoxAsync("552a7c63ca2fdbf6ca0b42e8b62bde17c0aaea1224a0da3b1055246371904f26107172", m => m.AllowPartialCredit);
 
                 Page.WriteLiteral("\n");
                 await LabelAsync("552a7c63ca2fdbf6ca0b42e8b62bde17c0aaea1224a0da3b1055246371904f26109024",
-                    AllowPartialCreditLabelContent ??= new Func<Task>(RenderAllowPartialCreditLabelContentAsync), m => m.AllowPartialCredit, __tagHelperAttribute_26);
+                    AllowPartialCreditLabelContent ??= RenderAllowPartialCreditLabelContentAsync, m => m.AllowPartialCredit, __tagHelperAttribute_26);
 
                 Page.WriteLiteral("\n       <small class=\"d-block text-muted\">Award partial marks for partially correct answers</small>\n       </div>\n     </div>\n       </div>\n\n       <div class=\"form-check form-switch mb-3\">\n    ");
                 await CheckBoxAsync("552a7c63ca2fdbf6ca0b42e8b62bde17c0aaea1224a0da3b1055246371904f26110978", m => m.CaseSensitive);
 
                 Page.WriteLiteral("\n    ");
                 await LabelAsync("552a7c63ca2fdbf6ca0b42e8b62bde17c0aaea1224a0da3b1055246371904f26112829",
-                    CaseSensitiveLabelContent ??= new Func<Task>(RenderCaseSensitiveLabelContentAsync), m => m.CaseSensitive, __tagHelperAttribute_26);
+                    CaseSensitiveLabelContent ??= RenderCaseSensitiveLabelContentAsync, m => m.CaseSensitive, __tagHelperAttribute_26);
 
                 Page.WriteLiteral("\n       <small class=\"d-block text-muted\">Answer matching is case-sensitive (for short answer questions)</small>\n         </div>\n\n   <hr class=\"my-3\">\n  <h6 class=\"text-primary mb-3\"><i class=\"fas fa-robot me-2\"></i>AI Assessment Settings</h6>\n\n        <div class=\"form-check form-switch mb-3\">\n        ");
                 // AssessedByAI is built by hand rather than through CheckBoxAsync because it needs
@@ -222,13 +222,13 @@ namespace AspNetCoreGeneratedDocument
 
                 Page.WriteLiteral("\n  ");
                 await LabelAsync("552a7c63ca2fdbf6ca0b42e8b62bde17c0aaea1224a0da3b1055246371904f26116807",
-                    AssessedByAILabelContent ??= new Func<Task>(RenderAssessedByAILabelContentAsync), m => m.AssessedByAI, __tagHelperAttribute_26);
+                    AssessedByAILabelContent ??= RenderAssessedByAILabelContentAsync, m => m.AssessedByAI, __tagHelperAttribute_26);
 
                 // The AI context group and the info alert start hidden. Their fields are still
                 // posted with the form.
                 Page.WriteLiteral("\n     <small class=\"d-block text-muted\">Enable AI-powered assessment for this question</small>\n </div>\n\n        <div class=\"mb-3\" id=\"aiContextGroup\" style=\"display: none;\">\n");
                 await LabelAsync("552a7c63ca2fdbf6ca0b42e8b62bde17c0aaea1224a0da3b1055246371904f26118734",
-                    AIAssessmentContextLabelContent ??= new Func<Task>(RenderAIAssessmentContextLabelContentAsync), m => m.AIAssessmentContext, __tagHelperAttribute_5);
+                    AIAssessmentContextLabelContent ??= RenderAIAssessmentContextLabelContentAsync, m => m.AIAssessmentContext, __tagHelperAttribute_5);
 
                 Page.WriteLiteral("\n ");
                 BeginTextArea("552a7c63ca2fdbf6ca0b42e8b62bde17c0aaea1224a0da3b1055246371904f26120496", m => m.AIAssessmentContext);
@@ -242,7 +242,7 @@ namespace AspNetCoreGeneratedDocument
 
                 Page.WriteLiteral("\n         <small class=\"text-muted\">Additional context to help AI assess student responses accurately</small>\n   </div>\n\n        <div class=\"alert alert-info\" id=\"aiInfoAlert\" style=\"display: none;\">\n            <i class=\"fas fa-info-circle me-2\"></i>\n     <strong>AI Assessment:</strong> When enabled, AI will help assess open-ended responses like essays and short answers. \n            Provide detailed context to ensure accurate assessment.\n        </div>\n\n       <div class=\"alert alert-warning\">\n   <i class=\"fas fa-lightbulb me-2\"></i>\n       <strong>Note:</strong> Partial credit and case sensitivity settings primarily affect short answer and essay questions.\n  </div>\n  </div>\n\n <!-- Help & Explanation Tab -->\n      <div class=\"tab-pane fade\" id=\"help\" role=\"tabpanel\">\n   <h5 class=\"border-bottom pb-2 mb-3\">Help & Explanation</h5>\n\n         <div class=\"mb-3\">\n             ");
                 await LabelAsync("552a7c63ca2fdbf6ca0b42e8b62bde17c0aaea1224a0da3b1055246371904f26124956",
-                    HintLabelContent ??= new Func<Task>(RenderHintLabelContentAsync), m => m.Hint, __tagHelperAttribute_5);
+                    HintLabelContent ??= RenderHintLabelContentAsync, m => m.Hint, __tagHelperAttribute_5);
 
                 Page.WriteLiteral("\n ");
                 BeginTextArea("552a7c63ca2fdbf6ca0b42e8b62bde17c0aaea1224a0da3b1055246371904f26126682", m => m.Hint);
@@ -255,7 +255,7 @@ namespace AspNetCoreGeneratedDocument
 
                 Page.WriteLiteral("\n    <small class=\"text-muted\">Hint that can be shown to students if enabled</small>\n        </div>\n\n         <div class=\"mb-3\">\n            ");
                 await LabelAsync("552a7c63ca2fdbf6ca0b42e8b62bde17c0aaea1224a0da3b1055246371904f26130270",
-                    ExplanationLabelContent ??= new Func<Task>(RenderExplanationLabelContentAsync), m => m.Explanation, __tagHelperAttribute_5);
+                    ExplanationLabelContent ??= RenderExplanationLabelContentAsync, m => m.Explanation, __tagHelperAttribute_5);
 
                 Page.WriteLiteral("\n");
                 BeginTextArea("552a7c63ca2fdbf6ca0b42e8b62bde17c0aaea1224a0da3b1055246371904f26132024", m => m.Explanation);
@@ -270,7 +270,7 @@ namespace AspNetCoreGeneratedDocument
                 // The cancel link's content comes from its own delegate, and its target action is
                 // read from __tagHelperAttribute_1.
                 Page.__tagHelperExecutionContext = Page.__tagHelperScopeManager.Begin("a", TagMode.StartTagAndEndTag, "552a7c63ca2fdbf6ca0b42e8b62bde17c0aaea1224a0da3b1055246371904f26136081",
-                    CancelLinkContent ??= new Func<Task>(RenderCancelLinkContentAsync));
+                    CancelLinkContent ??= RenderCancelLinkContentAsync);
                 Page.__Microsoft_AspNetCore_Mvc_TagHelpers_AnchorTagHelper = Page.CreateTagHelper<AnchorTagHelper>();
                 Page.__tagHelperExecutionContext.Add(Page.__Microsoft_AspNetCore_Mvc_TagHelpers_AnchorTagHelper);
                 // The cast needs __tagHelperAttribute_1 to hold a string value; any other type
@@ -338,7 +338,7 @@ namespace AspNetCoreGeneratedDocument
                 // The output must be written before End is called. End moves the shared context
                 // back to the enclosing scope, after which this element's output can no longer be
                 // reached through the field.
-                Page.Write((object)Page.__tagHelperExecutionContext.Output);
+                Page.Write(Page.__tagHelperExecutionContext.Output);
                 Page.__tagHelperExecutionContext = Page.__tagHelperScopeManager.End();
             }
 
