@@ -191,9 +191,9 @@ namespace Web.Controllers
                 ModelState.AddModelError(string.Empty, "Error updating instructor: " + error);
             }
 
-            // Recargar profile si hay error
-            var httpClient2 = _httpClientService.GetClient();
-            var profile = await httpClient2.GetFromJsonAsync<UserProfile>($"api/userprofile/{instructor.UserId}");
+            // Reload the profile when there is an error
+            var httpClientReload = _httpClientService.GetClient();
+            var profile = await httpClientReload.GetFromJsonAsync<UserProfile>($"api/userprofile/{instructor.UserId}");
             ViewBag.Profile = profile;
 
             return View(instructor);

@@ -131,8 +131,8 @@ public class QuestionsController : Controller
                 question.SequenceOrder = testQuestions.Any() ? testQuestions.Max(q => q.SequenceOrder) + 1 : 1;
             }
             
-            var httpClient2 = _httpClientService.GetClient();
-            var response = await httpClient2.PostAsJsonAsync("api/question", question);
+            var postClient = _httpClientService.GetClient();
+            var response = await postClient.PostAsJsonAsync("api/question", question);
             
             if (response.IsSuccessStatusCode)
             {
@@ -149,10 +149,10 @@ public class QuestionsController : Controller
         
         // Reached on invalid input or a failed post. The dropdown data isn't kept between
         // requests, so it is fetched again before the form is shown.
-        var httpClient3 = _httpClientService.GetClient();
-        var tests = await httpClient3.GetFromJsonAsync<List<Models.Test>>("api/test");
-        var modules = await httpClient3.GetFromJsonAsync<List<Models.Module>>("api/module");
-        var courses = await httpClient3.GetFromJsonAsync<List<Models.Course>>("api/course");
+        var httpClientReload = _httpClientService.GetClient();
+        var tests = await httpClientReload.GetFromJsonAsync<List<Models.Test>>("api/test");
+        var modules = await httpClientReload.GetFromJsonAsync<List<Models.Module>>("api/module");
+        var courses = await httpClientReload.GetFromJsonAsync<List<Models.Course>>("api/course");
         ViewBag.Tests = tests ?? new List<Models.Test>();
         ViewBag.Modules = modules?.ToDictionary(m => m.Id) ?? new Dictionary<Guid, Models.Module>();
         ViewBag.Courses = courses?.ToDictionary(c => c.Id) ?? new Dictionary<Guid, Models.Course>();
@@ -219,10 +219,10 @@ public class QuestionsController : Controller
         
         // Reloads the dropdown data for the same reason as in Create, because ViewBag doesn't
         // carry over from the GET.
-        var httpClient2 = _httpClientService.GetClient();
-        var tests = await httpClient2.GetFromJsonAsync<List<Models.Test>>("api/test");
-        var modules = await httpClient2.GetFromJsonAsync<List<Models.Module>>("api/module");
-        var courses = await httpClient2.GetFromJsonAsync<List<Models.Course>>("api/course");
+        var httpClientReload = _httpClientService.GetClient();
+        var tests = await httpClientReload.GetFromJsonAsync<List<Models.Test>>("api/test");
+        var modules = await httpClientReload.GetFromJsonAsync<List<Models.Module>>("api/module");
+        var courses = await httpClientReload.GetFromJsonAsync<List<Models.Course>>("api/course");
         ViewBag.Tests = tests ?? new List<Models.Test>();
         ViewBag.Modules = modules?.ToDictionary(m => m.Id) ?? new Dictionary<Guid, Models.Module>();
         ViewBag.Courses = courses?.ToDictionary(c => c.Id) ?? new Dictionary<Guid, Models.Course>();

@@ -10,7 +10,7 @@ using Models;
 namespace Web.Controllers
 {
     /// <summary>
-    /// المسؤول عن إدارة الأدوار عبر واجهة الـ API.
+    /// Manages the roles through the API.
     /// </summary>
     [AuthorizeSession]
     public class RolesController : Controller
