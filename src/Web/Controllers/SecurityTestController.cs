@@ -10,13 +10,9 @@ namespace Web.Controllers
     {
         public IActionResult Index()
         {
-            var sessionUserRole = HttpContext.Session.GetString("UserRole");
-            var sessionUserName = HttpContext.Session.GetString("UserName");
-            var sessionUserId = HttpContext.Session.GetString("UserId");
-
-            ViewBag.UserRole = sessionUserRole;
-            ViewBag.UserName = sessionUserName;
-            ViewBag.UserId = sessionUserId;
+            ViewBag.UserRole = HttpContext.Session.GetString("UserRole");
+            ViewBag.UserName = HttpContext.Session.GetString("UserName");
+            ViewBag.UserId = HttpContext.Session.GetString("UserId");
 
             return View();
         }

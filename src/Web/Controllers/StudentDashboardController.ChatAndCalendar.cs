@@ -16,8 +16,8 @@ namespace Web.Controllers
 
             try
             {
-                var studentIdJson = HttpContext.Session.GetString("UserId");
-                if (!Guid.TryParse(studentIdJson, out var studentId))
+                var studentIdString = HttpContext.Session.GetString("UserId");
+                if (!Guid.TryParse(studentIdString, out var studentId))
                 {
                     return RedirectToAction("Login", "Account");
                 }
@@ -25,31 +25,25 @@ namespace Web.Controllers
                 var httpClient = _httpClientService.GetClient();
 
                 // Get enrolled courses
-                var enrollmentsResp = await httpClient.GetFromJsonAsync<List<Enrollment>>("api/enrollment");
-                var allEnrollments = enrollmentsResp ?? new List<Enrollment>();
+                var allEnrollments = await httpClient.GetFromJsonAsync<List<Enrollment>>("api/enrollment") ?? new List<Enrollment>();
                 // Only active enrollments count here, as in the message and send actions.
                 var studentEnrollments = allEnrollments.Where(e => e.StudentId == studentId && e.IsActive).ToList();
                 // Distinct keeps a student with several enrollment rows in one course from getting
                 // duplicate conversations.
                 var courseIds = studentEnrollments.Select(e => e.CourseId).Distinct().ToList();
 
-                var coursesResp = await httpClient.GetFromJsonAsync<List<Course>>("api/course");
-                var allCourses = coursesResp ?? new List<Course>();
+                var allCourses = await httpClient.GetFromJsonAsync<List<Course>>("api/course") ?? new List<Course>();
                 var enrolledCourses = allCourses.Where(c => courseIds.Contains(c.Id)).ToList();
 
                 // Get all chat messages for this student
-                var msgsResp = await httpClient.GetFromJsonAsync<List<InstructorChatMessage>>($"api/instructorchatmessage/student/{studentId}");
-                var allMessages = msgsResp ?? new List<InstructorChatMessage>();
+                var allMessages = await httpClient.GetFromJsonAsync<List<InstructorChatMessage>>($"api/instructorchatmessage/student/{studentId}") ?? new List<InstructorChatMessage>();
 
                 // Get all instructors
-                var instructorsResp = await httpClient.GetFromJsonAsync<List<Instructor>>("api/instructor");
-                var allInstructors = instructorsResp ?? new List<Instructor>();
+                var allInstructors = await httpClient.GetFromJsonAsync<List<Instructor>>("api/instructor") ?? new List<Instructor>();
 
-                var profilesResp = await httpClient.GetFromJsonAsync<List<UserProfile>>("api/userprofile");
-                var allProfiles = profilesResp ?? new List<UserProfile>();
+                var allProfiles = await httpClient.GetFromJsonAsync<List<UserProfile>>("api/userprofile") ?? new List<UserProfile>();
 
-                var usersResp = await httpClient.GetFromJsonAsync<List<User>>("api/user");
-                var allUsers = usersResp ?? new List<User>();
+                var allUsers = await httpClient.GetFromJsonAsync<List<User>>("api/user") ?? new List<User>();
 
                 // Build conversations for each enrolled course
                 model.Conversations = enrolledCourses.Select(course =>
@@ -85,8 +79,7 @@ namespace Web.Controllers
                 .ToList();
 
                 // Get group memberships
-                var groupMemberships = await httpClient.GetFromJsonAsync<List<StudentGroupMember>>("api/studentgroupmember");
-                var allGroupMemberships = groupMemberships ?? new List<StudentGroupMember>();
+                var allGroupMemberships = await httpClient.GetFromJsonAsync<List<StudentGroupMember>>("api/studentgroupmember") ?? new List<StudentGroupMember>();
                 
                 // Chat uses the IsActive flag on memberships, whereas Calendar filters on Status
                 // == "Active"; the two lists can differ for the same student.
@@ -150,8 +143,8 @@ namespace Web.Controllers
         [HttpGet]
         public async Task<IActionResult> GetStudentChatMessages(Guid courseId)
         {
-            var studentIdJson = HttpContext.Session.GetString("UserId");
-            if (!Guid.TryParse(studentIdJson, out var studentId))
+            var studentIdString = HttpContext.Session.GetString("UserId");
+            if (!Guid.TryParse(studentIdString, out var studentId))
             {
                 return Unauthorized();
             }
@@ -159,8 +152,7 @@ namespace Web.Controllers
             var httpClient = _httpClientService.GetClient();
 
             // Verify student is enrolled
-            var enrollmentsResp = await httpClient.GetFromJsonAsync<List<Enrollment>>("api/enrollment");
-            var allEnrollments = enrollmentsResp ?? new List<Enrollment>();
+            var allEnrollments = await httpClient.GetFromJsonAsync<List<Enrollment>>("api/enrollment") ?? new List<Enrollment>();
             // Only an active enrollment row for the pair counts, with no Status filter.
             var enrollment = allEnrollments.FirstOrDefault(e => e.StudentId == studentId && e.CourseId == courseId && e.IsActive);
 
@@ -170,12 +162,10 @@ namespace Web.Controllers
             }
 
             // Get course and instructor
-            var coursesResp = await httpClient.GetFromJsonAsync<List<Course>>("api/course");
-            var allCourses = coursesResp ?? new List<Course>();
+            var allCourses = await httpClient.GetFromJsonAsync<List<Course>>("api/course") ?? new List<Course>();
             var course = allCourses.FirstOrDefault(c => c.Id == courseId);
 
-            var instructorsResp = await httpClient.GetFromJsonAsync<List<Instructor>>("api/instructor");
-            var allInstructors = instructorsResp ?? new List<Instructor>();
+            var allInstructors = await httpClient.GetFromJsonAsync<List<Instructor>>("api/instructor") ?? new List<Instructor>();
             var instructor = course != null ? allInstructors.FirstOrDefault(i => i.Id == course.InstructorId) : null;
 
             // Covers both an unknown course and a course whose InstructorId matches no instructor.
@@ -185,8 +175,7 @@ namespace Web.Controllers
             }
 
             // Get conversation with this instructor
-            var msgsResp = await httpClient.GetFromJsonAsync<List<InstructorChatMessage>>($"api/instructorchatmessage/conversation/{instructor.UserId}/{studentId}/{courseId}");
-            var messages = msgsResp ?? new List<InstructorChatMessage>();
+            var messages = await httpClient.GetFromJsonAsync<List<InstructorChatMessage>>($"api/instructorchatmessage/conversation/{instructor.UserId}/{studentId}/{courseId}") ?? new List<InstructorChatMessage>();
 
             // Mark as read
             await httpClient.PutAsync($"api/instructorchatmessage/markread-conversation?instructorUserId={instructor.UserId}&studentId={studentId}&courseId={courseId}&readerRole=Student", null);
@@ -211,8 +200,8 @@ namespace Web.Controllers
         [HttpPost]
         public async Task<IActionResult> SendStudentMessage([FromBody] StudentSendMessageRequest request)
         {
-            var studentIdJson = HttpContext.Session.GetString("UserId");
-            if (!Guid.TryParse(studentIdJson, out var studentId))
+            var studentIdString = HttpContext.Session.GetString("UserId");
+            if (!Guid.TryParse(studentIdString, out var studentId))
             {
                 return Unauthorized();
             }
@@ -220,8 +209,7 @@ namespace Web.Controllers
             var httpClient = _httpClientService.GetClient();
 
             // Verify student is enrolled
-            var enrollmentsResp = await httpClient.GetFromJsonAsync<List<Enrollment>>("api/enrollment");
-            var allEnrollments = enrollmentsResp ?? new List<Enrollment>();
+            var allEnrollments = await httpClient.GetFromJsonAsync<List<Enrollment>>("api/enrollment") ?? new List<Enrollment>();
             var enrollment = allEnrollments.FirstOrDefault(e => e.StudentId == studentId && e.CourseId == request.CourseId && e.IsActive);
 
             if (enrollment == null)
@@ -230,12 +218,10 @@ namespace Web.Controllers
             }
 
             // Get instructor for this course
-            var coursesResp = await httpClient.GetFromJsonAsync<List<Course>>("api/course");
-            var allCourses = coursesResp ?? new List<Course>();
+            var allCourses = await httpClient.GetFromJsonAsync<List<Course>>("api/course") ?? new List<Course>();
             var course = allCourses.FirstOrDefault(c => c.Id == request.CourseId);
 
-            var instructorsResp = await httpClient.GetFromJsonAsync<List<Instructor>>("api/instructor");
-            var allInstructors = instructorsResp ?? new List<Instructor>();
+            var allInstructors = await httpClient.GetFromJsonAsync<List<Instructor>>("api/instructor") ?? new List<Instructor>();
             var instructor = course != null ? allInstructors.FirstOrDefault(i => i.Id == course.InstructorId) : null;
 
             if (instructor == null)
@@ -283,28 +269,24 @@ namespace Web.Controllers
                 var httpClient = _httpClientService.GetClient();
 
                 // Fetch enrollments
-                var enrollmentsResponse = await httpClient.GetFromJsonAsync<List<Enrollment>>("api/enrollment");
-                var allEnrollments = enrollmentsResponse ?? new List<Enrollment>();
+                var allEnrollments = await httpClient.GetFromJsonAsync<List<Enrollment>>("api/enrollment") ?? new List<Enrollment>();
                 // Calendar counts only enrollments with Status "Approved", a different rule from
                 // the IsActive filter used by Chat.
                 var studentEnrollments = allEnrollments.Where(e => e.StudentId == parsedUserId && e.Status == "Approved").ToList();
                 
                 // Fetch all courses
-                var coursesResponse = await httpClient.GetFromJsonAsync<List<Course>>("api/course");
-                var allCourses = coursesResponse ?? new List<Course>();
+                var allCourses = await httpClient.GetFromJsonAsync<List<Course>>("api/course") ?? new List<Course>();
 
                 // Tests link to courses only through modules: course → modules with that CourseId
                 // → tests with that ModuleId.
                 model.CourseSchedule = allCourses.Where(c => studentEnrollments.Any(e => e.CourseId == c.Id)).ToList();
 
                 // Fetch tests only for enrolled courses (via their modules)
-                var testsResponse = await httpClient.GetFromJsonAsync<List<Test>>("api/test");
-                var allTests = testsResponse ?? new List<Test>();
+                var allTests = await httpClient.GetFromJsonAsync<List<Test>>("api/test") ?? new List<Test>();
                 var enrolledCourseIds = model.CourseSchedule.Select(c => c.Id).ToHashSet();
 
                 // Fetch modules to map courses
-                var modulesResponse = await httpClient.GetFromJsonAsync<List<Module>>("api/module");
-                var allModules = modulesResponse ?? new List<Module>();
+                var allModules = await httpClient.GetFromJsonAsync<List<Module>>("api/module") ?? new List<Module>();
                 var enrolledModuleIds = allModules.Where(m => enrolledCourseIds.Contains(m.CourseId)).Select(m => m.Id).ToHashSet();
 
                 // Filter tests from enrolled course modules only
@@ -330,8 +312,7 @@ namespace Web.Controllers
                 }
 
                 // Fetch calendar events for student
-                var groupMembersResponse = await httpClient.GetFromJsonAsync<List<StudentGroupMember>>("api/studentgroupmember");
-                var allGroupMembers = groupMembersResponse ?? new List<StudentGroupMember>();
+                var allGroupMembers = await httpClient.GetFromJsonAsync<List<StudentGroupMember>>("api/studentgroupmember") ?? new List<StudentGroupMember>();
                 var groupIds = allGroupMembers.Where(m => m.StudentId == parsedUserId && m.Status == "Active").Select(m => m.StudentGroupId).ToList();
                 
                 var calendarRequest = new
